@@ -1,0 +1,14 @@
+namespace System.Runtime.Versioning {
+
+	/// <summary>
+	/// Because of Conditional "NEVER", every use of this attribute is dropped from compiled output
+	/// unless NEVER is defined. The platform name is never stored.
+	/// </summary>
+	[global::System.Diagnostics.Conditional ("NEVER")]
+	[global::System.AttributeUsage (global::System.AttributeTargets.Assembly | global::System.AttributeTargets.Module | global::System.AttributeTargets.Class | global::System.AttributeTargets.Struct | global::System.AttributeTargets.Constructor | global::System.AttributeTargets.Method | global::System.AttributeTargets.Property | global::System.AttributeTargets.Event, AllowMultiple = true, Inherited = false)]
+	internal sealed class SupportedOSPlatformAttribute : global::System.Attribute {
+		public SupportedOSPlatformAttribute (string platformName)
+		{
+		}
+	}
+}
