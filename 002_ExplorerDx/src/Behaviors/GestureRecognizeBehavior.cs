@@ -2,10 +2,10 @@ using System;
 using System.Linq.Expressions;
 using Xamarin.Forms;
 
-using Library = ExplorerDx.Library.Utility;
-
 namespace ExplorerDx.Behaviors
 {
+    using Library = ExplorerDx.Library.Utility;
+
     /// <summary>
     /// アタッチされたオブジェクトにジェスチャ認識関連の処理をする振る舞いクラス
     /// </summary>

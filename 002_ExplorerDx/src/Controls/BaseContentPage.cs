@@ -2,8 +2,6 @@ using ExplorerDx.Controller;
 using ExplorerDx.Library.Utility;
 using ExplorerDx.Models;
 using ExplorerDx.Services;
-using ExplorerDx.Services.Database;
-using ExplorerDx.ViewComponents;
 using ExplorerDx.ViewModels;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ExplorerDx.Library;
-using ExplorerDx.Library.Controller;
 using ExplorerDx.Models;
 using System;
 using System.Collections;

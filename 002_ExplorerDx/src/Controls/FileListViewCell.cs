@@ -15,6 +15,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using static ExplorerDx.Models.Common;
+using MenuItem = Xamarin.Forms.MenuItem;
 
 namespace ExplorerDx.Controls
 {
@@ -291,7 +292,7 @@ namespace ExplorerDx.Controls
 
                         // Remote files are downloaded first, so the mail attachment is always a
                         // local path.
-                        MailService.StartMailer("", "", null, null, null, filePath, out errMsg);
+                        MailService.StartMailer("", "", null, null, null, filePath, ref errMsg);
 
                         if (!string.IsNullOrEmpty(errMsg))
                         {
@@ -811,11 +812,11 @@ namespace ExplorerDx.Controls
                         {
                             case FileSystemType.SMB:
                                 var smb = DependencyService.Get<ISmbService>();
-                                smb.Download(data.Path, out path);
+                                smb.Download(data.Path, ref path);
                                 break;
                             case FileSystemType.FTP:
                                 var ftp = DependencyService.Get<IFtpService>();
-                                ftp.Download(data.Path, out path);
+                                ftp.Download(data.Path, ref path);
                                 break;
                             // Only SMB and FTP can be downloaded. Any other non-local type throws,
                             // and that exception reaches the caller.

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using static ExplorerDx.Models.Common;
+using MenuItem = Xamarin.Forms.MenuItem;
 
 namespace ExplorerDx.Controls
 {

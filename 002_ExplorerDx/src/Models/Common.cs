@@ -211,6 +211,10 @@ namespace ExplorerDx.Models
         public const string FolderIconPath = "ExplorerDx.Resources.Images.FolderIcon.png";
         /// <summary>ファイルアイコンパス</summary>
         public static string FileIconPath = "ExplorerDx.Resources.Images.FileIcon.normaltxt.ico";
+        /// <summary>メニューアイコンのフォント (iOS)</summary>
+        public const string IconFontFamily = "FontAwesome";
+        /// <summary>メニューアイコンのフォントファイル (Android)</summary>
+        public const string IconImagePath = "fontawesome-webfont.ttf#FontAwesome";
         #endregion
 
         #region サポートファイル拡張子

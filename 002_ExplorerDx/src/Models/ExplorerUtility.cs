@@ -1,6 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
-using Common;
+using static ExplorerDx.Models.Common;
 using ExplorerDx.Models.Converter;
 using ExplorerDx.Resources;
 using ExplorerDx.Services;

@@ -5,6 +5,7 @@ using ExplorerDx.Resources;
 using ExplorerDx.Services;
 using ExplorerDx.Controls;
 using SharedLibrary.Utility;
+using ImageUtility = ExplorerDx.Models.ImageUtility;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

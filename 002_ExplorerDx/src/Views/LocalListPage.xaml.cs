@@ -1,4 +1,3 @@
-using ExplorerDx.Library.Extensions;
 using ExplorerDx.Library.Utility;
 using ExplorerDx.Models;
 using static ExplorerDx.Models.Common;
@@ -6,6 +5,7 @@ using ExplorerDx.Resources;
 using ExplorerDx.Services;
 using ExplorerDx.ViewModels;
 using SharedLibrary.Utility;
+using ImageUtility = ExplorerDx.Models.ImageUtility;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -58,7 +58,7 @@ namespace ExplorerDx.Views
         /// <summary>
         /// Default Contructor
         /// </summary>
-        public LocalListPage() : base(isFirstPage: false)
+        public LocalListPage() : base(showAd: false)
         {
             InitializeComponent();
 
@@ -69,7 +69,7 @@ namespace ExplorerDx.Views
         /// Overloaded Contructor
         /// </summary>
         /// <param name="searchPath"></param>
-        public LocalListPage(string searchPath) : base(isFirstPage: false)
+        public LocalListPage(string searchPath) : base(showAd: false)
         {
             InitializeComponent();
 

@@ -355,7 +355,7 @@ namespace ExplorerDx.Views
             }
             catch (Exception ex)
             {
-                ex.OutPutError();
+                LogUtility.OutPutError(ex);
             }
         }
 

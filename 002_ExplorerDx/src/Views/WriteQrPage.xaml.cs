@@ -7,6 +7,7 @@ using ExplorerDx.Resources;
 using ExplorerDx.Services;
 using ExplorerDx.ViewModels;
 using SharedLibrary.Utility;
+using ImageUtility = ExplorerDx.Models.ImageUtility;
 using Xamarin.Forms;
 
 namespace ExplorerDx.Views

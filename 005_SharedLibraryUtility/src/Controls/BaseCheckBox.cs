@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace SharedLibrary.Controls
+{
+    /// <summary>
+    /// The base check box.
+    /// </summary>
+    public class BaseCheckBox : CheckBox
+    {
+        public BaseCheckBox()
+        {
+        }
+    }
+}
