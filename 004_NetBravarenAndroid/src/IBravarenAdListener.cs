@@ -79,7 +79,7 @@ namespace Net.Bravaren.Android {
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
-				throw new InvalidCastException ($"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type 'net.bravaren.android.BravarenAdListener'.");
+				throw new InvalidCastException ($"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type 'net.bravaren.android.BravarenAdListener'.");
 			return handle;
 		}
 
