@@ -116,9 +116,3 @@ namespace Java.Lang
     }
 }
 
-namespace Java.Util
-{
-    public interface IEventListener : IJavaObject
-    {
-    }
-}

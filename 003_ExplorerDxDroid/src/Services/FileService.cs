@@ -8,10 +8,8 @@ using Android.Net;
 using Android.OS;
 using Android.Webkit;
 using AndroidX.Core.Content;
-using ExplorerDx.Commons.Constants;
 using ExplorerDx.Library.Utility;
-using ExplorerDx.Models.Commands;
-using ExplorerDx.Models.Common;
+using static ExplorerDx.Models.Common;
 using Java.IO;
 
 namespace ExplorerDx.Droid.Services

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using ExplorerDx.Models.Common;
+using FileSystemType = ExplorerDx.Models.Common.FileSystemType;
 using ExplorerDx.Models.Converter;
 using ExplorerDx.Services;
 using ExplorerDx.ViewModels;
@@ -331,7 +331,7 @@ namespace ExplorerDx.Droid.Services
             var date = DateTime.ParseExact(datetimeStr, provider,
                 new CultureInfo("en-US"));
 
-            return new ViewModels.FileInfo(FileSystemType.HOST,
+            return new ViewModels.FileInfo(FileSystemType.FTP,
                 imgPath, path + fileName, fileName, isFile, fileSize,
                 date, date);
         }
