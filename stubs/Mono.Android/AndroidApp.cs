@@ -59,8 +59,8 @@ namespace Android.App
 
         private static XElement LoadManifest()
         {
-            var path = Directory.EnumerateFiles(AppContext.BaseDirectory, "AndroidManifest.xml", SearchOption.AllDirectories).FirstOrDefault();
-            return path == null ? new XElement("manifest", new XAttribute("package", "app")) : XElement.Load(path);
+            var path = Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml");
+            return File.Exists(path) ? XElement.Load(path) : new XElement("manifest", new XAttribute("package", "app"));
         }
     }
 

@@ -180,7 +180,8 @@ namespace Java.Util
     {
     }
 
-    /// <summary>The device locale is the process culture, written as Java does (ja_JP).</summary>
+    /// <summary>The device locale is the process culture, written as Java does (ja_JP); a device
+    /// always has one, so the invariant culture reads as en_US.</summary>
     public sealed class Locale : Java.Lang.Object
     {
         private readonly CultureInfo culture;
@@ -192,7 +193,7 @@ namespace Java.Util
 
         public static Locale Default => new Locale(CultureInfo.CurrentUICulture);
 
-        public override string ToString() => culture.Name.Replace('-', '_');
+        public override string ToString() => culture.Name.Length == 0 ? "en_US" : culture.Name.Replace('-', '_');
     }
 }
 

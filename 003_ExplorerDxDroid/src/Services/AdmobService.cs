@@ -4,6 +4,7 @@ using ExplorerDx.Services;
 using Xamarin.Forms;
 using Zalsario.AdMob.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.AdmobService))]
 namespace ExplorerDx.Droid.Services
 {
     public class AdmobService : IAdmobService

@@ -4,6 +4,7 @@ using Android.OS;
 using ExplorerDx.Droid.Models;
 using ExplorerDx.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.ApplicationService))]
 namespace ExplorerDx.Droid.Services
 {
     public class ApplicationService : IApplicationService

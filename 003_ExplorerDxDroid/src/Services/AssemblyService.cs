@@ -6,6 +6,7 @@ using ExplorerDx.Droid.Models;
 using ExplorerDx.Models;
 using ExplorerDx.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.AssemblyService))]
 namespace ExplorerDx.Droid.Services
 {
     public class AssemblyService : IAssemblyService

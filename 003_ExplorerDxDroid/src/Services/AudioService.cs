@@ -5,6 +5,7 @@ using ExplorerDx.Services;
 using System;
 using ExplorerDx.Models;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.AudioService))]
 namespace ExplorerDx.Droid.Services
 {
     public class AudioService : IAudioService

@@ -1,6 +1,7 @@
 using Android.Content;
 using ExplorerDx.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.ClipBoardService))]
 namespace ExplorerDx.Droid.Services
 {
     public class ClipBoardService : IClipBoardService

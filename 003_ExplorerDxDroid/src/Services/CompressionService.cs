@@ -5,6 +5,7 @@ using System.Linq;
 using ExplorerDx.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.CompressionService))]
 namespace ExplorerDx.Droid.Services
 {
     public class CompressionService : ICompressionService

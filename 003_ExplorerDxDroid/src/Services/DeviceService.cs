@@ -7,6 +7,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Android.App;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.DeviceService))]
 namespace ExplorerDx.Droid.Services
 {
     public class DeviceService : IDeviceService

@@ -4,6 +4,7 @@ using Android.App;
 using Android.OS;
 using ExplorerDx.Library.Utility;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.DirectoryService))]
 namespace ExplorerDx.Droid.Services
 {
     public class DirectoryService : ExplorerDx.Services.IDirectoryService, ExplorerDx.Services.IExplorerService

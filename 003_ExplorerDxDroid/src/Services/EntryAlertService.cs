@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using ExplorerDx.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.EntryAlertService))]
 namespace ExplorerDx.Droid.Services
 {
     public class EntryAlertService : IEntryAlertService

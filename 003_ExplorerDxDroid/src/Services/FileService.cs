@@ -12,6 +12,7 @@ using ExplorerDx.Library.Utility;
 using static ExplorerDx.Models.Common;
 using Java.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.FileService))]
 namespace ExplorerDx.Droid.Services
 {
     public class FileService : ExplorerDx.Services.IFileService, ExplorerDx.Services.IExplorerService

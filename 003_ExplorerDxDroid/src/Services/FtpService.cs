@@ -11,6 +11,7 @@ using System.Globalization;
 using Xamarin.Forms;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.FtpService))]
 namespace ExplorerDx.Droid.Services
 {
     public class FtpService : IFtpService

@@ -11,6 +11,7 @@ using ImageSource = Xamarin.Forms.ImageSource;
 using StreamImageSource = Xamarin.Forms.StreamImageSource;
 using FileImageSource = Xamarin.Forms.FileImageSource;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.ImageService))]
 namespace ExplorerDx.Droid.Services
 {
     public class ImageService : ExplorerDx.Services.IImageService

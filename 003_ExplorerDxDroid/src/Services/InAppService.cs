@@ -5,6 +5,7 @@ using Android.BillingClient.Api;
 using Android.Runtime;
 using SharedLibrary.Utility;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.InAppService))]
 namespace ExplorerDx.Droid.Services
 {
     public class InAppService : ExplorerDx.Services.IInAppService

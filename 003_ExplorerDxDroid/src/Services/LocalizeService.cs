@@ -2,6 +2,7 @@ using ExplorerDx.Library.Globalization;
 using ExplorerDx.Services;
 using Locale = Java.Util.Locale;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.LocalizeService))]
 namespace ExplorerDx.Droid.Services;
 
 /// <summary>

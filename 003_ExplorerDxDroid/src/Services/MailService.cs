@@ -8,6 +8,7 @@ using URI = Android.Net.Uri;
 using File = Java.IO.File;
 using Exception = System.Exception;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.MailService))]
 namespace ExplorerDx.Droid.Services;
 
 /// <summary>

@@ -7,6 +7,7 @@ using ExplorerDx.Library.Utility;
 using ExplorerDx.Services;
 using Environment = System.Environment;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.NetworkService))]
 namespace ExplorerDx.Droid.Services;
 
 /// <summary>

@@ -9,6 +9,7 @@ using ExplorerDx.Library.Utility;
 using ExplorerDx.Services;
 using File = Java.IO.File;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.PermissionService))]
 namespace ExplorerDx.Droid.Services;
 
 /// <summary>

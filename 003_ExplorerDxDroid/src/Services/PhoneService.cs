@@ -5,6 +5,7 @@ using ExplorerDx.Droid.Models;
 using ExplorerDx.Library.Utility;
 using ExplorerDx.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.PhoneService))]
 namespace ExplorerDx.Droid.Services;
 
 /// <summary>

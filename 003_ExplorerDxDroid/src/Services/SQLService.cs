@@ -9,6 +9,7 @@ using Envrionment = System.Environment;
 using Context = Android.App.Application;
 using ExplorerDx.Droid.Models;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.SQLService))]
 namespace ExplorerDx.Droid.Services
 {
     /// <summary>

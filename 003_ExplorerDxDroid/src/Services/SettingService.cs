@@ -7,6 +7,7 @@ using ExplorerDx.ViewModels;
 using System;
 using System.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.SettingService))]
 namespace ExplorerDx.Droid.Services
 {
     /// <summary>

@@ -3,6 +3,7 @@ using ExplorerDx.Services;
 using Xamarin.Forms;
 using Androids = Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.SharedService))]
 namespace ExplorerDx.Droid.Services
 {
     using Files = Java.IO;

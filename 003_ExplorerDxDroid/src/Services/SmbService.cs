@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Files = Java.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.SmbService))]
 namespace ExplorerDx.Droid.Services
 {
     /// <summary>

@@ -5,6 +5,7 @@ using Android.Widget;
 using ExplorerDx.Services;
 using Forms = ExplorerDx.Droid.Models.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.ToastService))]
 namespace ExplorerDx.Droid.Services
 {
     /// <summary>

@@ -7,6 +7,7 @@ using System.IO;
 using System.Threading.Tasks;
 using Forms = ExplorerDx.Droid.Models.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.VideoService))]
 namespace ExplorerDx.Droid.Services
 {
     /// <summary>

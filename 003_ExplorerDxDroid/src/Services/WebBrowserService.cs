@@ -5,6 +5,7 @@ using System;
 using Androids = Android.Content;
 using Forms = ExplorerDx.Droid.Models.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ExplorerDx.Droid.Services.WebBrowserService))]
 namespace ExplorerDx.Droid.Services
 {
     public class WebBrowserService : IWebBrowserService

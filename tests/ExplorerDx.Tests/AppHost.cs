@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace ExplorerDx.Tests
+{
+    /// <summary>
+    /// Starts the app as the launcher does, on a device whose storage is a fresh temporary folder,
+    /// and drives it on the main thread.
+    /// </summary>
+    public static class AppHost
+    {
+        public static string Root { get; private set; }
+
+        public static string ExternalStorage => Path.Combine(Root, "sdcard");
+
+        static AppHost()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "explorerdx-tests-" + Environment.ProcessId);
+            Environment.SetEnvironmentVariable("EXTERNAL_STORAGE", Path.Combine(Root, "sdcard"));
+            Environment.SetEnvironmentVariable("ANDROID_DATA", Path.Combine(Root, "data"));
+        }
+
+        /// <summary>Starts the app with the intent the launcher gives; the app is stopped first
+        /// if it runs.</summary>
+        public static Activity Start(string action = null, string data = null, params (string Key, string Value)[] extras)
+        {
+            Stop();
+            Launcher.AppLauncher.Start(Launcher.AppLauncher.CreateIntent(action, data, extras.ToDictionary(e => e.Key, e => e.Value)));
+            return WaitFor(() => ActivityThread.Activities.OfType<ExplorerDx.Droid.MainActivity>().FirstOrDefault());
+        }
+
+        public static void Stop()
+        {
+            if (ActivityThread.Activities.Count > 0)
+                Launcher.AppLauncher.Stop();
+        }
+
+        /// <summary>Runs on the main thread and returns what the function gives.</summary>
+        public static T OnMain<T>(Func<T> func)
+        {
+            T result = default;
+            ActivityThread.Invoke(() => result = func());
+            return result;
+        }
+
+        public static void OnMain(Action action) => ActivityThread.Invoke(action);
+
+        /// <summary>Waits until the function gives a value that is not null or false.</summary>
+        public static T WaitFor<T>(Func<T> func, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (true)
+            {
+                var value = OnMain(func);
+                if (value != null && !(value is bool b && !b))
+                    return value;
+                if (DateTime.Now > end)
+                    throw new TimeoutException("Timed out waiting");
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>The page on top of the navigation.</summary>
+        public static Page CurrentPage => OnMain(() =>
+        {
+            Page page = Xamarin.Forms.Application.Current?.MainPage;
+            while (true)
+            {
+                if (page is MasterDetailPage md) page = md.Detail;
+                else if (page is NavigationPage nav) page = nav.CurrentPage;
+                else return page;
+            }
+        });
+    }
+}
