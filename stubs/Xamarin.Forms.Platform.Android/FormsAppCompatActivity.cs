@@ -49,14 +49,26 @@ namespace Xamarin.Forms.Platform.Android
         protected override void OnResume()
         {
             base.OnResume();
-            application?.MainPage?.SendAppearing();
+            var page = application?.MainPage;
+            page?.SendAppearing();
+            if (page is MasterDetailPage masterDetail)
+            {
+                masterDetail.Master?.SendAppearing();
+                masterDetail.Detail?.SendAppearing();
+            }
         }
 
         protected override void OnPostResume() => base.OnPostResume();
 
         protected override void OnPause()
         {
-            application?.MainPage?.SendDisappearing();
+            var page = application?.MainPage;
+            if (page is MasterDetailPage masterDetail)
+            {
+                masterDetail.Detail?.SendDisappearing();
+                masterDetail.Master?.SendDisappearing();
+            }
+            page?.SendDisappearing();
             base.OnPause();
         }
 
@@ -83,7 +95,8 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     /// <summary>Walks the app's element tree: pages and views are platform enabled and get their
-    /// registered renderers.</summary>
+    /// registered renderers; navigation pages make their pages appear and disappear as the
+    /// navigation renderer does.</summary>
     internal static class Tracker
     {
         private static readonly List<IVisualElementRenderer> Made = new List<IVisualElementRenderer>();
@@ -102,11 +115,32 @@ namespace Xamarin.Forms.Platform.Android
             Visit(application);
         }
 
+        private static void Follow(NavigationPage navigation)
+        {
+            var controller = (INavigationPageController)navigation;
+            controller.PushRequested += (s, e) =>
+            {
+                navigation.CurrentPage?.SendDisappearing();
+                e.Task = System.Threading.Tasks.Task.FromResult(true);
+                global::Android.App.ActivityThread.Post(() => navigation.CurrentPage?.SendAppearing());
+            };
+            EventHandler<NavigationRequestedEventArgs> popped = (s, e) =>
+            {
+                navigation.CurrentPage?.SendDisappearing();
+                e.Task = System.Threading.Tasks.Task.FromResult(true);
+                global::Android.App.ActivityThread.Post(() => navigation.CurrentPage?.SendAppearing());
+            };
+            controller.PopRequested += popped;
+            controller.PopToRootRequested += popped;
+        }
+
         private static void Visit(Element element)
         {
             lock (Seen)
                 if (!Seen.Add(element))
                     return;
+            if (element is NavigationPage navigation)
+                Follow(navigation);
             if (element is VisualElement visual)
             {
                 ((IVisualElementController)visual).IsPlatformEnabled = true;

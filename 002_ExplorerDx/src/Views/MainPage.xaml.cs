@@ -32,13 +32,15 @@ namespace ExplorerDx.Views
 				string path = App.IntentFilePath.Replace("?isfolder=true", "");
 				// Share paths open the host list rather than a local listing; a host list opened
 				// this way gets no protocol.
+				// Pushed from the main thread: on Android this page is built on a pool thread before
+				// the navigation page around it exists.
 				if (path.Contains("smb://"))
 				{
-					MovePage(null, new HostListPage());
+					Device.BeginInvokeOnMainThread(() => MovePage(null, new HostListPage()));
 				}
 				else
 				{
-					MovePage(null, new LocalListPage(path));
+					Device.BeginInvokeOnMainThread(() => MovePage(null, new LocalListPage(path)));
 				}
 			}
 

@@ -1,0 +1,54 @@
+using System.IO;
+using System.Linq;
+using Android.App;
+using ExplorerDx.Views;
+using Xamarin.Forms;
+using Xunit;
+using static ExplorerDx.Tests.AppHost;
+using FileInfo = ExplorerDx.ViewModels.FileInfo;
+
+namespace ExplorerDx.Tests
+{
+    /// <summary>
+    /// Another app asks for a file (ACTION_PICK) or a folder and gets it back.
+    /// </summary>
+    public class PickTests
+    {
+        [Fact]
+        public void Pick_OpensTheGivenFolder_AndReturnsTheTappedFile()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(ExternalStorage, "pick")).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            Android.Content.Intent result = null;
+            System.Action<Activity, Result, Android.Content.Intent> onResult = (a, code, data) => result = code == Result.Ok ? data : null;
+            ActivityThread.ActivityResult += onResult;
+            try
+            {
+                var activity = Start(Android.Content.Intent.ActionPick, null, ("filepath", folder));
+                var page = WaitFor(() => CurrentPage as LocalListPage);
+                var list = WaitFor(() => page.FileList.Count == 2 ? page.FileList.ToList() : null);
+                Assert.Equal(new[] { "/sub", "a.txt" }, list.Select(f => f.FileName));
+
+                OnMain(() => page.FindByName<ListView>("lvResult").SelectedItem = list.Single(f => f.IsFile));
+                WaitFor(() => result);
+                Assert.Equal(Path.Combine(folder, "a.txt"), result.GetStringExtra("filepath"));
+                Assert.DoesNotContain(activity, ActivityThread.Activities);
+            }
+            finally
+            {
+                ActivityThread.ActivityResult -= onResult;
+            }
+        }
+
+        [Fact]
+        public void Pick_OfAFolderThatDoesNotExist_Alerts()
+        {
+            Start(Android.Content.Intent.ActionPick, null, ("filepath", Path.Combine(ExternalStorage, "no-such-folder")));
+            var page = WaitFor(() => CurrentPage as LocalListPage);
+            var alert = WaitFor(() => PlatformDialogs.Pending.OfType<Xamarin.Forms.Internals.AlertArguments>().LastOrDefault());
+            Assert.Equal(OnMain(() => Resources.AppResources.DirectoryDoesNotExist), alert.Message);
+            alert.SetResult(true);
+        }
+    }
+}
