@@ -36,6 +36,15 @@ namespace ExplorerDx.Tests
 
         public static void Stop()
         {
+            foreach (var alert in PlatformDialogs.Pending)
+                switch (alert)
+                {
+                    case AlertArguments a: a.SetResult(false); break;
+                    case ActionSheetArguments a: a.SetResult(null); break;
+                    case PromptArguments a: a.SetResult(null); break;
+                }
+            foreach (var dialog in SystemUi.Dialogs)
+                dialog.Press(false);
             if (ActivityThread.Activities.Count > 0)
                 Launcher.AppLauncher.Stop();
         }
@@ -63,6 +72,51 @@ namespace ExplorerDx.Tests
                     throw new TimeoutException("Timed out waiting");
                 Thread.Sleep(50);
             }
+        }
+
+        /// <summary>Clicks a button of the page (x:Name), on the main thread.</summary>
+        public static void Click(Page page, string buttonName) =>
+            OnMain(() => ((IButtonController)page.FindByName<Button>(buttonName)).SendClicked());
+
+        /// <summary>Presses a toolbar item of the page by its text.</summary>
+        public static void Toolbar(Page page, string text) =>
+            OnMain(() => ((IMenuItemController)page.ToolbarItems.Single(t => t.Text == text)).Activate());
+
+        /// <summary>The row of a list for an item, made from its template as the platform does.</summary>
+        public static Cell CellOf(ListView list, object item) => OnMain(() =>
+        {
+            var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            var index = list.ItemsSource.Cast<object>().ToList().IndexOf(item);
+            return items[index];
+        });
+
+        /// <summary>Runs a row's context action by its text.</summary>
+        public static void RowAction(Cell cell, string text) =>
+            OnMain(() => ((IMenuItemController)cell.ContextActions.Single(m => m.Text == text)).Activate());
+
+        /// <summary>Waits for a Forms alert, answers it with accept or cancel, and gives it.</summary>
+        public static AlertArguments AnswerAlert(bool accept = true)
+        {
+            var alert = WaitFor(() => PlatformDialogs.Pending.OfType<AlertArguments>().FirstOrDefault());
+            alert.SetResult(accept);
+            return alert;
+        }
+
+        /// <summary>Waits for an Android text prompt, types into it and presses OK or cancel.</summary>
+        public static AlertDialog AnswerPrompt(string text, bool ok = true)
+        {
+            var dialog = WaitFor(() => SystemUi.Dialogs.FirstOrDefault());
+            var views = ((Android.Views.ViewGroup)dialog.View).Children;
+            ((Android.Widget.EditText)views[0]).Text = text;
+            dialog.Press(ok);
+            return dialog;
+        }
+
+        /// <summary>Answers every pending alert with accept, until none is left for a while.</summary>
+        public static void DismissAlerts()
+        {
+            foreach (var alert in PlatformDialogs.Pending.OfType<AlertArguments>())
+                alert.SetResult(true);
         }
 
         /// <summary>The page on top of the navigation.</summary>

@@ -527,7 +527,7 @@ namespace ExplorerDx.Controls
 
                     // The archive is written to the download folder and named after the folder
                     // plus ".zip". For example, folder "docs" becomes "<download path>/docs.zip".
-                    zipFilePath = System.IO.Path.Combine(folderPath, data.FileName + ".zip");
+                    zipFilePath = System.IO.Path.Combine(folderPath, data.FileName.TrimStart('/') + ".zip");
 
                     var result = await DependencyService.Get<IEntryAlertService>().Show("Zip Password", AppResources.EnterZipPassword, "", AppResources.OK, AppResources.Cancel, true, true);
                     password = result.InputText;
