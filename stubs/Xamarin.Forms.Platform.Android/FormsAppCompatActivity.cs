@@ -120,9 +120,9 @@ namespace Xamarin.Forms.Platform.Android
             var controller = (INavigationPageController)navigation;
             controller.PushRequested += (s, e) =>
             {
-                navigation.CurrentPage?.SendDisappearing();
+                navigation.Navigation.NavigationStack.LastOrDefault(p => p != e.Page)?.SendDisappearing();
                 e.Task = System.Threading.Tasks.Task.FromResult(true);
-                global::Android.App.ActivityThread.Post(() => navigation.CurrentPage?.SendAppearing());
+                global::Android.App.ActivityThread.Post(() => e.Page.SendAppearing());
             };
             EventHandler<NavigationRequestedEventArgs> popped = (s, e) =>
             {

@@ -34,6 +34,36 @@ namespace ExplorerDx.Tests
             return WaitFor(() => ActivityThread.Activities.OfType<ExplorerDx.Droid.MainActivity>().FirstOrDefault());
         }
 
+        /// <summary>Starts the app as a new process would: what it keeps in memory is gone and the
+        /// settings are read again from the saved preferences.</summary>
+        public static Activity Restart()
+        {
+            Stop();
+            typeof(App).GetField("_settings", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            return Start();
+        }
+
+        /// <summary>Leaves a text box, as the user moving to the next one does.</summary>
+        public static void Unfocus(VisualElement element) => OnMain(() =>
+        {
+            var key = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(null);
+            ((IVisualElementController)element).SetValueFromRenderer(key, true);
+            ((IVisualElementController)element).SetValueFromRenderer(key, false);
+        });
+
+        /// <summary>Every label text on the page.</summary>
+        public static string[] Texts(Element root) => OnMain(() =>
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            void Walk(Element e)
+            {
+                if (e is Label label && label.Text != null) texts.Add(label.Text);
+                foreach (var child in ((IElementController)e).LogicalChildren) Walk(child);
+            }
+            Walk(root);
+            return texts.ToArray();
+        });
+
         public static void Stop()
         {
             foreach (var alert in PlatformDialogs.Pending)

@@ -969,9 +969,14 @@ namespace ExplorerDx.Models
             // An empty saved record gives a blank host with the given id.
             if (array == null || array.Length == 0) return new HostInfo(id, protocols, "", "", "", "");
 
-            // Fields 3 to 8 are read by index and assumed to exist. Field 10, the SSL flag, is
+            // Fields 2 to 8 are read by index and assumed to exist. Field 10, the SSL flag, is
             // optional so that older, shorter records still load.
             var host = new HostInfo(id, protocols, array[3], array[4], array[5], array[6]);
+            // The port is read after the constructor, which sets the protocol's default port.
+            if (int.TryParse(array[2], out int port))
+            {
+                host.Port = port;
+            }
             if (!string.IsNullOrEmpty(array[7]))
             {
                 // A flag that cannot be parsed is read as false, because TryParse sets false when
