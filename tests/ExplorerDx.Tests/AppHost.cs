@@ -104,6 +104,13 @@ namespace ExplorerDx.Tests
             }
         }
 
+        /// <summary>Back to the top page, as the menu's TopPage does.</summary>
+        public static void Home()
+        {
+            OnMain(() => Controller.NavigationController.PopToRootAsync());
+            WaitFor(() => CurrentPage as ExplorerDx.Views.MainPage);
+        }
+
         /// <summary>Clicks a button of the page (x:Name), on the main thread.</summary>
         public static void Click(Page page, string buttonName) =>
             OnMain(() => ((IButtonController)page.FindByName<Button>(buttonName)).SendClicked());

@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+
+namespace ExplorerDx.Tests
+{
+    /// <summary>
+    /// The FTP server the tests talk to: Debian's pyftpdlib on 127.0.0.1, started once with a
+    /// temporary root and stopped by its pid when the tests end.
+    /// </summary>
+    public static class FtpServer
+    {
+        public const string User = "ftpuser";
+        public const string Password = "ftppass";
+
+        private static Process _process;
+
+        public static int Port { get; private set; }
+
+        public static string Root { get; private set; }
+
+        public static void EnsureStarted()
+        {
+            if (_process != null && !_process.HasExited)
+                return;
+            Root = Directory.CreateDirectory(Path.Combine(AppHost.Root, "ftproot")).FullName;
+            Port = FreePort();
+            var script = Path.Combine(AppContext.BaseDirectory, "Data", "ftpserver.py");
+            _process = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"{script} {Port} {Root} {User} {Password}")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            if (_process.StandardOutput.ReadLine() != "ready")
+                throw new InvalidOperationException("The FTP server did not start: " + _process.StandardError.ReadToEnd());
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+        }
+
+        /// <summary>A free port that HostPage accepts (1 to 32767), with room after it for the
+        /// passive data ports.</summary>
+        private static int FreePort()
+        {
+            for (int port = 20000 + Environment.ProcessId % 5000; ; port += 100)
+            {
+                try
+                {
+                    var listener = new TcpListener(IPAddress.Loopback, port);
+                    listener.Start();
+                    listener.Stop();
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
+            }
+        }
+
+        public static void Stop()
+        {
+            if (_process != null && !_process.HasExited)
+                _process.Kill();
+        }
+    }
+}
