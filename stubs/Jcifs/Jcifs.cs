@@ -145,6 +145,7 @@ namespace Jcifs.Smb
         private readonly string host;
         private readonly string share;
         private readonly string path;
+        private FileNetworkOpenInformation listed;
 
         public SmbFile(string url, NtlmPasswordAuthentication auth)
         {
@@ -182,8 +183,11 @@ namespace Jcifs.Smb
 
         private Connection Connection => Jcifs.Smb.Connection.Get(host, auth);
 
+        /// <summary>The entry's attributes: as its directory listing gave them, else asked for.</summary>
         private FileNetworkOpenInformation Info()
         {
+            if (listed != null)
+                return listed;
             if (share == null || path.Length == 0)
                 return null;
             return Connection.Use(share, store =>
@@ -276,7 +280,19 @@ namespace Jcifs.Smb
                         SmbException.Check(status, "List " + Path);
                     return entries.Cast<FileDirectoryInformation>()
                         .Where(e => e.FileName != "." && e.FileName != "..")
-                        .Select(e => new SmbFile(prefix + e.FileName + (e.FileAttributes.HasFlag(FileAttributes.Directory) ? "/" : ""), auth))
+                        .Select(e => new SmbFile(prefix + e.FileName + (e.FileAttributes.HasFlag(FileAttributes.Directory) ? "/" : ""), auth)
+                        {
+                            listed = new FileNetworkOpenInformation
+                            {
+                                CreationTime = e.CreationTime,
+                                LastAccessTime = e.LastAccessTime,
+                                LastWriteTime = e.LastWriteTime,
+                                ChangeTime = e.ChangeTime,
+                                AllocationSize = e.AllocationSize,
+                                EndOfFile = e.EndOfFile,
+                                FileAttributes = e.FileAttributes,
+                            },
+                        })
                         .ToArray();
                 }
                 finally

@@ -64,3 +64,48 @@ namespace ExplorerDx.Tests
         }
     }
 }
+
+namespace ExplorerDx.Tests
+{
+    /// <summary>
+    /// The SMB server the tests talk to: Debian's Samba on 127.0.0.1:445 with a share on a
+    /// temporary folder, started once by Data/smbserver.sh and stopped by its pid at the end.
+    /// </summary>
+    public static class SmbServer
+    {
+        public const string Share = "share";
+        public const string User = "explorerdx";
+        public const string Password = "smbsecret";
+
+        private static int _pid;
+
+        /// <summary>The share's folder on disk.</summary>
+        public static string Root { get; private set; }
+
+        public static void EnsureStarted()
+        {
+            if (_pid != 0)
+                return;
+            var dir = Path.Combine(Path.GetTempPath(), "explorerdx-samba");
+            var script = Path.Combine(AppContext.BaseDirectory, "Data", "smbserver.sh");
+            var process = Process.Start(new ProcessStartInfo("bash", $"{script} {dir} {Share} {User} {Password}")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            var pid = process.StandardOutput.ReadLine();
+            process.WaitForExit();
+            if (process.ExitCode != 0 || !int.TryParse(pid, out _pid))
+                throw new InvalidOperationException("Samba did not start: " + process.StandardError.ReadToEnd());
+            Root = Path.Combine(dir, "share");
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+        }
+
+        public static void Stop()
+        {
+            if (_pid != 0)
+                Process.Start("kill", _pid.ToString()).WaitForExit();
+            _pid = 0;
+        }
+    }
+}

@@ -71,8 +71,8 @@ namespace ExplorerDx.Droid.Services
 
         public void SetHostInfo(HostInfo hostInfo)
         {
-            // Rejects any host whose protocol is not FTP, even though this service uses SMB.
-            if (hostInfo == null || hostInfo.Protocol != HostInfo.Protocols.FTP)
+            // Rejects any host whose protocol is not SMB.
+            if (hostInfo == null || hostInfo.Protocol != HostInfo.Protocols.SMB)
                 throw new Exception("Hostinfo is not set.");
 
             this._hostInfo = hostInfo;

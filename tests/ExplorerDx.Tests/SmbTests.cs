@@ -1,0 +1,210 @@
+using System.IO;
+using System.Linq;
+using ExplorerDx.Views;
+using Xamarin.Forms;
+using Xunit;
+using static ExplorerDx.Tests.AppHost;
+using AppResources = ExplorerDx.Resources.AppResources;
+
+namespace ExplorerDx.Tests
+{
+    /// <summary>
+    /// The SMB (LAN) jobs, against Samba: top page, Lan, a saved host, Connect.
+    /// </summary>
+    public class SmbTests
+    {
+        /// <summary>Makes a folder in the share with a file, a folder and a file inside it.</summary>
+        private static string MakeRemote(string name)
+        {
+            SmbServer.EnsureStarted();
+            var folder = Path.Combine(SmbServer.Root, name);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Directory.CreateDirectory(Path.Combine(folder, "dir"));
+            File.WriteAllText(Path.Combine(folder, "file.txt"), "remote");
+            File.WriteAllText(Path.Combine(folder, "dir", "deep.txt"), "deep");
+            return folder;
+        }
+
+        /// <summary>From the top page: Lan, "+", the server's host filled in and saved, Connect.</summary>
+        private static LanListPage Connect(string password = SmbServer.Password, bool start = true)
+        {
+            SmbServer.EnsureStarted();
+            if (start)
+                Start();
+            else
+                Home();
+            OnMain(() => App.Settings.LanSettings = null);
+            Click(WaitFor(() => CurrentPage as MainPage), "btnLan");
+            var list = WaitFor(() => CurrentPage as HostListPage);
+            WaitFor(() => list.FindByName<Button>("btnAdd").IsEnabled);
+            Click(list, "btnAdd");
+            var host = WaitFor(() => CurrentPage as HostPage);
+            OnMain(() =>
+            {
+                host.FindByName<Switch>("swGuest").IsToggled = false;
+                host.FindByName<Entry>("txtHostName").Text = "localhost";
+                host.FindByName<Entry>("txtIP").Text = "127.0.0.1";
+                host.FindByName<Entry>("txtUserName").Text = SmbServer.User;
+                host.FindByName<Entry>("txtPassword").Text = password;
+            });
+            Click(host, "btnSave");
+            AnswerAlert();
+            Click(host, "btnConnect");
+            var page = WaitFor(() => CurrentPage as LanListPage);
+            WaitFor(() => page.FindByName<Button>("btnConnect").IsVisible || (page.LanList.Count > 0 && page.FindByName<Button>("btnToUp").IsEnabled));
+            return page;
+        }
+
+        private static string Url(string path) => "smb://127.0.0.1/" + path;
+
+        private static string[] Names(LanListPage page) => OnMain(() => page.LanList.Select(f => f.FileName).ToArray());
+
+        private static void Show(LanListPage page, string url)
+        {
+            OnMain(() => page.FindByName<Entry>("txtDir").Text = url);
+            Click(page, "btnSearch");
+            WaitFor(() => page.FindByName<Entry>("txtDir").Text == url && page.FindByName<Button>("btnToUp").IsEnabled);
+        }
+
+        private static void WaitListed(LanListPage page, params string[] names) =>
+            WaitFor(() => Names(page).SequenceEqual(names) && page.FindByName<Button>("btnToUp").IsEnabled);
+
+        private static Cell Row(LanListPage page, string name) =>
+            CellOf(page.FindByName<ListView>("lvResult"), OnMain(() => page.LanList.Single(f => f.FileName == name)));
+
+        [Fact]
+        public void Browse_TheShare_IntoAFolderAndBack()
+        {
+            MakeRemote("browse");
+            var page = Connect();
+            Assert.Contains("/share", Names(page));
+
+            Show(page, Url("share/browse/"));
+            WaitListed(page, "/dir", "file.txt");
+            Assert.Equal(6, OnMain(() => page.LanList.Single(f => f.IsFile).FileSize));
+            RowAction(Row(page, "/dir"), OnMain(() => AppResources.Open));
+            WaitListed(page, "deep.txt");
+            Click(page, "btnToUp");
+            WaitListed(page, "/dir", "file.txt");
+        }
+    
+
+        [Fact]
+        public void Connect_WithAWrongPassword_ShowsTheErrorAndConnect()
+        {
+            var page = Connect("wrong");
+            WaitFor(() => page.FindByName<Button>("btnConnect").IsVisible);
+            Assert.Contains("LOGON_FAILURE", OnMain(() => page.FindByName<Label>("lblError").Text));
+        }
+
+        [Fact]
+        public void NewFolder_Rename_Delete_OnTheShare()
+        {
+            var folder = MakeRemote("edit");
+            File.WriteAllText(Path.Combine(folder, "other.txt"), "o");
+            var page = Connect();
+            Show(page, Url("share/edit/"));
+            WaitListed(page, "/dir", "file.txt", "other.txt");
+
+            Toolbar(page, OnMain(() => AppResources.CreateNewFolder));
+            AnswerPrompt("new");
+            WaitListed(page, "/dir", "/new", "file.txt", "other.txt");
+            Assert.True(Directory.Exists(Path.Combine(folder, "new")));
+
+            RowAction(Row(page, "file.txt"), OnMain(() => AppResources.ChangeName));
+            AnswerPrompt("moved");
+            WaitListed(page, "/dir", "/new", "moved.txt", "other.txt");
+            Assert.True(File.Exists(Path.Combine(folder, "moved.txt")));
+
+            RowAction(Row(page, "other.txt"), OnMain(() => AppResources.Delete));
+            AnswerAlert();
+            WaitListed(page, "/dir", "/new", "moved.txt");
+
+            // Several ticked in Check mode.
+            Toolbar(page, OnMain(() => AppResources.Check));
+            OnMain(() =>
+            {
+                page.LanList.Single(f => f.FileName == "/new").IsDeleting = true;
+                page.LanList.Single(f => f.FileName == "moved.txt").IsDeleting = true;
+            });
+            Toolbar(page, OnMain(() => AppResources.RunDelete));
+            AnswerAlert();
+            AnswerAlert();
+            WaitFor(() => Directory.GetFileSystemEntries(folder).Length == 1);
+            Assert.Equal(new[] { "dir" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void CopyAndCut_BetweenLocalAndTheShare_AndWithinIt()
+        {
+            var remote = MakeRemote("transfer");
+            var local = Path.Combine(ExternalStorage, "smblocal");
+            if (Directory.Exists(local))
+                Directory.Delete(local, true);
+            Directory.CreateDirectory(Path.Combine(local, "up"));
+            File.WriteAllText(Path.Combine(local, "up", "u.txt"), "up");
+            File.WriteAllText(Path.Combine(local, "local.txt"), "local");
+
+            // Local: tick a file and a folder, Cut.
+            Start();
+            Click(WaitFor(() => CurrentPage as MainPage), "btnLocal");
+            var localPage = WaitFor(() => CurrentPage as LocalListPage);
+            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
+            OnMain(() => localPage.FindByName<Entry>("txtDir").Text = local);
+            Click(localPage, "btnSearch");
+            WaitFor(() => localPage.FileList.Count == 2 && localPage.FindByName<Button>("btnToUp").IsEnabled);
+            Toolbar(localPage, OnMain(() => AppResources.Check));
+            OnMain(() => { foreach (var f in localPage.FileList) f.IsDeleting = true; });
+            Toolbar(localPage, OnMain(() => AppResources.Cut));
+
+            // The share: paste puts them there and cut removes the sources.
+            var page = Connect(start: false);
+            Show(page, Url("share/transfer/"));
+            Toolbar(page, OnMain(() => AppResources.Paste));
+            WaitListed(page, "/dir", "/up", "file.txt", "local.txt");
+            Assert.Equal("up", File.ReadAllText(Path.Combine(remote, "up", "u.txt")));
+            Assert.Equal("local", File.ReadAllText(Path.Combine(remote, "local.txt")));
+            Assert.Empty(Directory.GetFileSystemEntries(local));
+
+            // Within the share: copy a file into a folder.
+            RowAction(Row(page, "file.txt"), OnMain(() => AppResources.Copy));
+            Show(page, Url("share/transfer/dir/"));
+            Toolbar(page, OnMain(() => AppResources.Paste));
+            WaitListed(page, "deep.txt", "file.txt");
+            Assert.Equal("remote", File.ReadAllText(Path.Combine(remote, "dir", "file.txt")));
+
+            // From the share to local: copy a folder, paste locally.
+            Show(page, Url("share/transfer/"));
+            RowAction(Row(page, "/dir"), OnMain(() => AppResources.Copy));
+            Home();
+            Click(WaitFor(() => CurrentPage as MainPage), "btnLocal");
+            localPage = WaitFor(() => CurrentPage as LocalListPage);
+            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
+            OnMain(() => localPage.FindByName<Entry>("txtDir").Text = local);
+            Click(localPage, "btnSearch");
+            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
+            Toolbar(localPage, OnMain(() => AppResources.Paste));
+            WaitFor(() => File.Exists(Path.Combine(local, "dir", "deep.txt")));
+            Assert.Equal("deep", File.ReadAllText(Path.Combine(local, "dir", "deep.txt")));
+        }
+
+        [Fact]
+        public void Open_DownloadsIntoDownload_ThenSendsIt()
+        {
+            MakeRemote("open");
+            File.Delete(Path.Combine(Directory.CreateDirectory(Path.Combine(ExternalStorage, "Download")).FullName, "file.txt"));
+            var page = Connect();
+            Show(page, Url("share/open/"));
+            WaitListed(page, "/dir", "file.txt");
+            var sent = Android.App.SystemUi.StartedIntents.Count;
+
+            RowAction(Row(page, "file.txt"), OnMain(() => AppResources.Open));
+            AnswerAlert();
+            var intent = WaitFor(() => Android.App.SystemUi.StartedIntents.Skip(sent).FirstOrDefault()).Intent;
+            Assert.Equal("remote", File.ReadAllText(Path.Combine(ExternalStorage, "Download", "file.txt")));
+            Assert.Equal(Android.Content.Intent.ActionView, intent.Action);
+            Assert.EndsWith("file.txt", intent.Data.ToString());
+        }
+    }
+}
