@@ -379,8 +379,10 @@ namespace Android.Content
                         v.Value is bool b ? new XElement("boolean", new XAttribute("name", v.Key), new XAttribute("value", b)) :
                         v.Value is int i ? new XElement("int", new XAttribute("name", v.Key), new XAttribute("value", i)) :
                         new XElement("set", new XAttribute("name", v.Key), ((List<string>)v.Value).Select(x => new XElement("string", x)))));
+                    // Written aside and moved into place, so a reader never sees half a file.
                     Directory.CreateDirectory(Path.GetDirectoryName(prefs.path));
-                    map.Save(prefs.path);
+                    map.Save(prefs.path + ".new");
+                    File.Move(prefs.path + ".new", prefs.path, true);
                 }
                 return true;
             }

@@ -57,6 +57,14 @@ namespace Android.Graphics
                     pixels[offset + row * stride + col] = (int)(uint)Sk.GetPixel(x + col, y + row);
         }
 
+        /// <summary>Sets ARGB pixels, as Android takes them.</summary>
+        public void SetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height)
+        {
+            for (int row = 0; row < height; row++)
+                for (int col = 0; col < width; col++)
+                    Sk.SetPixel(x + col, y + row, (SKColor)(uint)pixels[offset + row * stride + col]);
+        }
+
         public sealed class Config : Java.Lang.Object
         {
             public static Config Argb8888 { get; } = new Config();

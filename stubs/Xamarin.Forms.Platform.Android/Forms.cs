@@ -58,6 +58,9 @@ namespace Xamarin.Forms
             if (!_registered)
             {
                 _registered = true;
+                // Every assembly of the app is loaded, as on a phone where the package holds them.
+                foreach (var name in activity.GetType().Assembly.GetReferencedAssemblies())
+                    Assembly.Load(name);
                 Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
                 PlatformDialogs.Subscribe();
             }
@@ -76,7 +79,7 @@ namespace Xamarin.Forms
 
         public Ticker CreateTicker() => new MainThreadTicker();
 
-        /// <summary>The app's assemblies: those loaded, and those beside them that they name.</summary>
+        /// <summary>The app's assemblies, all loaded by Init.</summary>
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).ToArray();
 
         public string GetHash(string input) => GetMD5Hash(input);

@@ -78,7 +78,12 @@ namespace Xamarin.Forms.Platform.Android
             base.OnStop();
         }
 
-        protected override void OnDestroy() => base.OnDestroy();
+        /// <summary>The renderers go with the activity.</summary>
+        protected override void OnDestroy()
+        {
+            Tracker.Release();
+            base.OnDestroy();
+        }
 
         protected override void OnActivityResult(int requestCode, global::Android.App.Result resultCode, global::Android.Content.Intent data)
         {
@@ -106,6 +111,16 @@ namespace Xamarin.Forms.Platform.Android
         public static IReadOnlyList<IVisualElementRenderer> Renderers
         {
             get { lock (Made) return Made.ToArray(); }
+        }
+
+        public static void Release()
+        {
+            lock (Made)
+            {
+                foreach (var renderer in Made)
+                    ((IDisposable)renderer).Dispose();
+                Made.Clear();
+            }
         }
 
         public static void Track(Application application, AContext activity)

@@ -232,7 +232,7 @@ namespace ExplorerDx.Views
             try
             {
                 var filePath = string.Empty;
-                var fileName = string.Empty;
+                var err = string.Empty;
 
                 //QRコード画像が作成されていない場合
                 if (!_isShowQrImage)
@@ -255,7 +255,7 @@ namespace ExplorerDx.Views
                 }
 
                 //画像を保存する
-                DependencyService.Get<IImageService>().SaveToDisk(saveFileName, bytes, ref filePath, ref fileName);
+                DependencyService.Get<IImageService>().SaveToDisk(saveFileName, bytes, ref err, ref filePath);
 
                 // An empty filePath after the call means no path was reported; iOS and the other
                 // platforms then show different messages.
