@@ -127,8 +127,12 @@ namespace Flurry.Ads
 		public event EventHandler VideoCompleted;
 		public event EventHandler<FlurryAdErrorEventArgs> Error;
 
+		/// <summary>How many fetches were asked for, for a caller to see.</summary>
+		public static int Fetches { get; private set; }
+
 		public void FetchAd ()
 		{
+			Fetches++;
 			Error?.Invoke (this, new FlurryAdErrorEventArgs (FlurryAdErrorEventArgs.ErrorTypeFetch, FlurryAdErrorEventArgs.ErrorCodeNoFill));
 		}
 

@@ -114,6 +114,10 @@ namespace Android.App
         /// <summary>Starts an activity of the app as Android does: create, start, resume.</summary>
         public static Activity Launch(Type activityType, Intent intent, Activity caller = null, int requestCode = -1)
         {
+            // As in the app's process on Android, HOME (Environment.SpecialFolder.Personal) is the
+            // app's files folder.
+            var files = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.Context.DataDir, "files")).FullName;
+            System.Environment.SetEnvironmentVariable("HOME", files);
             Activity activity = null;
             Invoke(() =>
             {

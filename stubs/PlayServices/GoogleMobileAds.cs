@@ -80,8 +80,17 @@ namespace Android.Gms.Ads.Interstitial
 
     public abstract class InterstitialAd : Java.Lang.Object
     {
+        private static readonly System.Collections.Generic.List<string> Requested = new System.Collections.Generic.List<string>();
+
+        /// <summary>The ad unit ids of the loads asked for, for a caller to see.</summary>
+        public static System.Collections.Generic.IReadOnlyList<string> Requests
+        {
+            get { lock (Requested) return Requested.ToArray(); }
+        }
+
         public static void Load(Context context, string adUnitId, AdRequest request, InterstitialAdLoadCallback loadCallback)
         {
+            lock (Requested) Requested.Add(adUnitId);
             ActivityThread.Post(() => loadCallback.OnAdFailedToLoad(LoadAdError.NoFill()));
         }
 

@@ -34,7 +34,13 @@ namespace ExplorerDx.Tests
                 Start();
             else
                 Home();
-            OnMain(() => App.Settings.FtpSettings = null);
+            // Folder sizes are worked out in the background through the same service, which
+            // keeps one file at a time: off, so each job's calls stand alone.
+            OnMain(() =>
+            {
+                App.Settings.FtpSettings = null;
+                App.Settings.ShowFolderSize = false;
+            });
             Click(WaitFor(() => CurrentPage as MainPage), "btnFtp");
             var list = WaitFor(() => CurrentPage as HostListPage);
             WaitFor(() => list.FindByName<Button>("btnAdd").IsEnabled);

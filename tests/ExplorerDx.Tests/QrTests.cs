@@ -194,5 +194,42 @@ namespace ExplorerDx.Tests
                 Environment.SetEnvironmentVariable("ZXING_CAMERA_FRAME", null);
             }
         }
+    
+
+        [Fact]
+        public void ContinuousScan_Paid_RefusesARepeatWithinTheIgnoreWindow()
+        {
+            Environment.SetEnvironmentVariable("ZXING_CAMERA_FRAME", QrPicture("code-paid", "camera"));
+            PaidTests.HoldSubscription();
+            try
+            {
+                Start();
+                WaitFor(() => App.Settings.IsCancellationOfRestriction);
+                OnMain(() =>
+                {
+                    App.Settings.SaveQrCsvFileName = "paidscans";
+                    App.Settings.IntervalOnScan = 100;
+                    App.Settings.IgnoreTimeOnScan = 600;
+                    App.Settings.HideConfirmDialog = true;
+                    App.Settings.EncodeString = "utf-8";
+                });
+                foreach (var old in Directory.GetFiles(Directory.CreateDirectory(Path.Combine(ExternalStorage, "Documents")).FullName, "paidscans*.csv"))
+                    File.Delete(old);
+                Click(WaitFor(() => CurrentPage as MainPage), "btnReadQr2");
+                var page = WaitFor(() => CurrentPage as ReadQrPage2);
+
+                // The same code again and again: written once, then refused through the history.
+                var shown = WaitFor(() => Texts(page).FirstOrDefault(t => t == "* code-paid"));
+                var csv = Directory.GetFiles(Path.Combine(ExternalStorage, "Documents"), "paidscans*.csv").Single();
+                Assert.Equal(new[] { "code-paid" }, File.ReadAllLines(csv));
+                Assert.Contains("1", Texts(page));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ZXING_CAMERA_FRAME", null);
+                OnMain(() => App.Settings.IgnoreTimeOnScan = 0);
+                PaidTests.FreeAgain();
+            }
+        }
     }
 }
