@@ -51,6 +51,75 @@ namespace ExplorerDx.Tests
             ((IVisualElementController)element).SetValueFromRenderer(key, false);
         });
 
+        /// <summary>The entries a file list page (local, LAN, FTP) shows.</summary>
+        public static ViewModels.FileInfo[] Listed(Page page) => OnMain(() =>
+            (page.FindByName<ListView>("lvResult").ItemsSource as System.Collections.Generic.IEnumerable<ViewModels.FileInfo>)?.ToArray() ?? new ViewModels.FileInfo[0]);
+
+        public static string[] Names(Page page) => Listed(page).Select(f => f.FileName).ToArray();
+
+        public static ViewModels.FileInfo Item(Page page, string name) => Listed(page).Single(f => f.FileName == name);
+
+        public static Cell Row(Page page, string name) => CellOf(page.FindByName<ListView>("lvResult"), Item(page, name));
+
+        /// <summary>From the top page: Local, showing the folder.</summary>
+        public static ExplorerDx.Views.LocalListPage Local(string folder)
+        {
+            Click(WaitFor(() => CurrentPage as ExplorerDx.Views.MainPage), "btnLocal");
+            var page = WaitFor(() => CurrentPage as ExplorerDx.Views.LocalListPage);
+            WaitFor(() => page.FindByName<Button>("btnToUp").IsEnabled);
+            Show(page, folder);
+            return page;
+        }
+
+        /// <summary>Ticks every entry in Check mode and runs a toolbar item (Copy, Cut) on them.</summary>
+        public static void TickAll(Page page, string action)
+        {
+            Toolbar(page, OnMain(() => Resources.AppResources.Check));
+            foreach (var item in Listed(page))
+                OnMain(() => item.IsDeleting = true);
+            Toolbar(page, action);
+        }
+
+        /// <summary>Types a folder into a file list page and searches it.</summary>
+        public static void Show(Page page, string folder)
+        {
+            OnMain(() => page.FindByName<Entry>("txtDir").Text = folder);
+            Click(page, "btnSearch");
+            WaitFor(() => page.FindByName<Entry>("txtDir").Text == folder.Replace('\\', '/') && page.FindByName<Button>("btnToUp").IsEnabled);
+        }
+
+        /// <summary>Waits until the page lists these entries and takes input again.</summary>
+        public static void WaitListed(Page page, params string[] names) =>
+            WaitFor(() => Names(page).SequenceEqual(names) && page.FindByName<Button>("btnToUp").IsEnabled);
+
+        /// <summary>From the top page: the host list of a protocol, "+", the host filled in and
+        /// saved, Connect; waits until the connection has listed its first folder or failed.</summary>
+        public static T ConnectHost<T>(string mainButton, string name, string user, string password, int? port = null, bool passive = false) where T : Page
+        {
+            Click(WaitFor(() => CurrentPage as ExplorerDx.Views.MainPage), mainButton);
+            var list = WaitFor(() => CurrentPage as ExplorerDx.Views.HostListPage);
+            WaitFor(() => list.FindByName<Button>("btnAdd").IsEnabled);
+            Click(list, "btnAdd");
+            var host = WaitFor(() => CurrentPage as ExplorerDx.Views.HostPage);
+            OnMain(() =>
+            {
+                host.FindByName<Switch>("swGuest").IsToggled = false;
+                host.FindByName<Entry>("txtHostName").Text = name;
+                host.FindByName<Entry>("txtIP").Text = "127.0.0.1";
+                host.FindByName<Entry>("txtUserName").Text = user;
+                host.FindByName<Entry>("txtPassword").Text = password;
+                if (port != null)
+                    host.FindByName<Entry>("txtPort").Text = port.ToString();
+                host.FindByName<Switch>("swPassiveMode").IsToggled = passive;
+            });
+            Click(host, "btnSave");
+            AnswerAlert();
+            Click(host, "btnConnect");
+            var page = WaitFor(() => CurrentPage as T);
+            WaitFor(() => page.FindByName<Button>("btnConnect").IsVisible || (Listed(page).Length > 0 && page.FindByName<Button>("btnToUp").IsEnabled));
+            return page;
+        }
+
         /// <summary>Every label text on the page.</summary>
         public static string[] Texts(Element root) => OnMain(() =>
         {

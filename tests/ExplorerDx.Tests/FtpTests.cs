@@ -26,7 +26,7 @@ namespace ExplorerDx.Tests
             return folder;
         }
 
-        /// <summary>From the top page: FTP, "+", the server's host filled in and saved, Connect.</summary>
+        /// <summary>From the top page: FTP, a saved host for the server, Connect.</summary>
         private static FtpListPage Connect(string password = FtpServer.Password, bool start = true)
         {
             FtpServer.EnsureStarted();
@@ -35,52 +35,16 @@ namespace ExplorerDx.Tests
             else
                 Home();
             // Folder sizes are worked out in the background through the same service, which
-            // keeps one file at a time: off, so each job's calls stand alone.
+            // keeps one request at a time: off, so each job's calls stand alone.
             OnMain(() =>
             {
                 App.Settings.FtpSettings = null;
                 App.Settings.ShowFolderSize = false;
             });
-            Click(WaitFor(() => CurrentPage as MainPage), "btnFtp");
-            var list = WaitFor(() => CurrentPage as HostListPage);
-            WaitFor(() => list.FindByName<Button>("btnAdd").IsEnabled);
-            Click(list, "btnAdd");
-            var host = WaitFor(() => CurrentPage as HostPage);
-            OnMain(() =>
-            {
-                host.FindByName<Switch>("swGuest").IsToggled = false;
-                host.FindByName<Entry>("txtHostName").Text = "127.0.0.1";
-                host.FindByName<Entry>("txtIP").Text = "127.0.0.1";
-                host.FindByName<Entry>("txtUserName").Text = FtpServer.User;
-                host.FindByName<Entry>("txtPassword").Text = password;
-                host.FindByName<Entry>("txtPort").Text = FtpServer.Port.ToString();
-                host.FindByName<Switch>("swPassiveMode").IsToggled = true;
-            });
-            Click(host, "btnSave");
-            AnswerAlert();
-            Click(host, "btnConnect");
-            var page = WaitFor(() => CurrentPage as FtpListPage);
-            // The connection lists the server's root first.
-            WaitFor(() => page.FindByName<Button>("btnConnect").IsVisible || (page.FtpList.Count > 0 && page.FindByName<Button>("btnToUp").IsEnabled));
-            return page;
+            return ConnectHost<FtpListPage>("btnFtp", "127.0.0.1", FtpServer.User, password, FtpServer.Port, passive: true);
         }
 
         private static string Url(string path) => $"ftp://127.0.0.1:{FtpServer.Port}/{path}";
-
-        private static string[] Names(FtpListPage page) => OnMain(() => page.FtpList.Select(f => f.FileName).ToArray());
-
-        private static void Show(FtpListPage page, string url)
-        {
-            OnMain(() => page.FindByName<Entry>("txtDir").Text = url);
-            Click(page, "btnSearch");
-            WaitFor(() => page.FindByName<Entry>("txtDir").Text == url && page.FindByName<Button>("btnToUp").IsEnabled);
-        }
-
-        private static void WaitListed(FtpListPage page, params string[] names) =>
-            WaitFor(() => Names(page).SequenceEqual(names) && page.FindByName<Button>("btnToUp").IsEnabled);
-
-        private static Cell Row(FtpListPage page, string name) =>
-            CellOf(page.FindByName<ListView>("lvResult"), OnMain(() => page.FtpList.Single(f => f.FileName == name)));
 
         [Fact]
         public void Browse_FoldersThenFiles_IntoAFolderAndBack()
@@ -89,7 +53,7 @@ namespace ExplorerDx.Tests
             var page = Connect();
             Show(page, Url("browse/"));
             WaitListed(page, "Dir", "file.txt");
-            Assert.Equal(6, OnMain(() => page.FtpList.Single(f => f.IsFile).FileSize));
+            Assert.Equal(6, OnMain(() => Listed(page).Single(f => f.IsFile).FileSize));
 
             RowAction(Row(page, "Dir"), OnMain(() => AppResources.Open));
             WaitListed(page, "deep.txt");
@@ -146,15 +110,7 @@ namespace ExplorerDx.Tests
 
             // Local: tick a file and a folder, Copy.
             Start();
-            Click(WaitFor(() => CurrentPage as MainPage), "btnLocal");
-            var localPage = WaitFor(() => CurrentPage as LocalListPage);
-            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
-            OnMain(() => localPage.FindByName<Entry>("txtDir").Text = local);
-            Click(localPage, "btnSearch");
-            WaitFor(() => localPage.FileList.Count == 2 && localPage.FindByName<Button>("btnToUp").IsEnabled);
-            Toolbar(localPage, OnMain(() => AppResources.Check));
-            OnMain(() => { foreach (var f in localPage.FileList) f.IsDeleting = true; });
-            Toolbar(localPage, OnMain(() => AppResources.Copy));
+            TickAll(Local(local), OnMain(() => AppResources.Copy));
 
             // Server: paste uploads them.
             var page = Connect(start: false);
@@ -179,13 +135,7 @@ namespace ExplorerDx.Tests
             // Server to local: copy a file, paste in the local folder.
             RowAction(Row(page, "u.txt"), OnMain(() => AppResources.Copy));
             Home();
-            Click(WaitFor(() => CurrentPage as MainPage), "btnLocal");
-            localPage = WaitFor(() => CurrentPage as LocalListPage);
-            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
-            OnMain(() => localPage.FindByName<Entry>("txtDir").Text = local);
-            Click(localPage, "btnSearch");
-            WaitFor(() => localPage.FileList.Count == 2 && localPage.FindByName<Button>("btnToUp").IsEnabled);
-            Toolbar(localPage, OnMain(() => AppResources.Paste));
+            Toolbar(Local(local), OnMain(() => AppResources.Paste));
             WaitFor(() => File.Exists(Path.Combine(local, "u.txt")));
             Assert.Equal("up", File.ReadAllText(Path.Combine(local, "u.txt")));
         }

@@ -30,29 +30,8 @@ namespace ExplorerDx.Tests
         private static LocalListPage OpenLocal(string folder)
         {
             Start();
-            var main = WaitFor(() => CurrentPage as MainPage);
-            Click(main, "btnLocal");
-            var page = WaitFor(() => CurrentPage as LocalListPage);
-            WaitFor(() => page.FindByName<Button>("btnToUp").IsEnabled);
-            Show(page, folder);
-            return page;
+            return Local(folder);
         }
-
-        private static void Show(LocalListPage page, string folder)
-        {
-            OnMain(() => page.FindByName<Entry>("txtDir").Text = folder);
-            Click(page, "btnSearch");
-            WaitFor(() => page.FindByName<Entry>("txtDir").Text == folder.Replace('\\', '/') && page.FindByName<Button>("btnToUp").IsEnabled);
-        }
-
-        private static FileInfo Item(LocalListPage page, string name) => OnMain(() => page.FileList.Single(f => f.FileName == name));
-
-        private static Cell Row(LocalListPage page, string name) => CellOf(page.FindByName<ListView>("lvResult"), Item(page, name));
-
-        private static void WaitListed(LocalListPage page, params string[] names) =>
-            WaitFor(() => Names(page).SequenceEqual(names) && page.FindByName<Button>("btnToUp").IsEnabled);
-
-        private static string[] Names(LocalListPage page) => OnMain(() => page.FileList.Select(f => f.FileName).ToArray());
 
         [Fact]
         public void Browse_ListsFoldersThenFiles_OpensAFolder_AndGoesUp()

@@ -26,7 +26,7 @@ namespace ExplorerDx.Tests
             return folder;
         }
 
-        /// <summary>From the top page: Lan, "+", the server's host filled in and saved, Connect.</summary>
+        /// <summary>From the top page: Lan, a saved host for the server, Connect.</summary>
         private static LanListPage Connect(string password = SmbServer.Password, bool start = true)
         {
             SmbServer.EnsureStarted();
@@ -41,43 +41,10 @@ namespace ExplorerDx.Tests
                 App.Settings.LanSettings = null;
                 App.Settings.ShowFolderSize = false;
             });
-            Click(WaitFor(() => CurrentPage as MainPage), "btnLan");
-            var list = WaitFor(() => CurrentPage as HostListPage);
-            WaitFor(() => list.FindByName<Button>("btnAdd").IsEnabled);
-            Click(list, "btnAdd");
-            var host = WaitFor(() => CurrentPage as HostPage);
-            OnMain(() =>
-            {
-                host.FindByName<Switch>("swGuest").IsToggled = false;
-                host.FindByName<Entry>("txtHostName").Text = "localhost";
-                host.FindByName<Entry>("txtIP").Text = "127.0.0.1";
-                host.FindByName<Entry>("txtUserName").Text = SmbServer.User;
-                host.FindByName<Entry>("txtPassword").Text = password;
-            });
-            Click(host, "btnSave");
-            AnswerAlert();
-            Click(host, "btnConnect");
-            var page = WaitFor(() => CurrentPage as LanListPage);
-            WaitFor(() => page.FindByName<Button>("btnConnect").IsVisible || (page.LanList.Count > 0 && page.FindByName<Button>("btnToUp").IsEnabled));
-            return page;
+            return ConnectHost<LanListPage>("btnLan", "localhost", SmbServer.User, password);
         }
 
         private static string Url(string path) => "smb://127.0.0.1/" + path;
-
-        private static string[] Names(LanListPage page) => OnMain(() => page.LanList.Select(f => f.FileName).ToArray());
-
-        private static void Show(LanListPage page, string url)
-        {
-            OnMain(() => page.FindByName<Entry>("txtDir").Text = url);
-            Click(page, "btnSearch");
-            WaitFor(() => page.FindByName<Entry>("txtDir").Text == url && page.FindByName<Button>("btnToUp").IsEnabled);
-        }
-
-        private static void WaitListed(LanListPage page, params string[] names) =>
-            WaitFor(() => Names(page).SequenceEqual(names) && page.FindByName<Button>("btnToUp").IsEnabled);
-
-        private static Cell Row(LanListPage page, string name) =>
-            CellOf(page.FindByName<ListView>("lvResult"), OnMain(() => page.LanList.Single(f => f.FileName == name)));
 
         [Fact]
         public void Browse_TheShare_IntoAFolderAndBack()
@@ -88,7 +55,7 @@ namespace ExplorerDx.Tests
 
             Show(page, Url("share/browse/"));
             WaitListed(page, "/dir", "file.txt");
-            Assert.Equal(6, OnMain(() => page.LanList.Single(f => f.IsFile).FileSize));
+            Assert.Equal(6, OnMain(() => Listed(page).Single(f => f.IsFile).FileSize));
             RowAction(Row(page, "/dir"), OnMain(() => AppResources.Open));
             WaitListed(page, "deep.txt");
             Click(page, "btnToUp");
@@ -131,8 +98,8 @@ namespace ExplorerDx.Tests
             Toolbar(page, OnMain(() => AppResources.Check));
             OnMain(() =>
             {
-                page.LanList.Single(f => f.FileName == "/new").IsDeleting = true;
-                page.LanList.Single(f => f.FileName == "moved.txt").IsDeleting = true;
+                Item(page, "/new").IsDeleting = true;
+                Item(page, "moved.txt").IsDeleting = true;
             });
             Toolbar(page, OnMain(() => AppResources.RunDelete));
             AnswerAlert();
@@ -154,15 +121,7 @@ namespace ExplorerDx.Tests
 
             // Local: tick a file and a folder, Cut.
             Start();
-            Click(WaitFor(() => CurrentPage as MainPage), "btnLocal");
-            var localPage = WaitFor(() => CurrentPage as LocalListPage);
-            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
-            OnMain(() => localPage.FindByName<Entry>("txtDir").Text = local);
-            Click(localPage, "btnSearch");
-            WaitFor(() => localPage.FileList.Count == 2 && localPage.FindByName<Button>("btnToUp").IsEnabled);
-            Toolbar(localPage, OnMain(() => AppResources.Check));
-            OnMain(() => { foreach (var f in localPage.FileList) f.IsDeleting = true; });
-            Toolbar(localPage, OnMain(() => AppResources.Cut));
+            TickAll(Local(local), OnMain(() => AppResources.Cut));
 
             // The share: paste puts them there and cut removes the sources.
             var page = Connect(start: false);
@@ -184,13 +143,7 @@ namespace ExplorerDx.Tests
             Show(page, Url("share/transfer/"));
             RowAction(Row(page, "/dir"), OnMain(() => AppResources.Copy));
             Home();
-            Click(WaitFor(() => CurrentPage as MainPage), "btnLocal");
-            localPage = WaitFor(() => CurrentPage as LocalListPage);
-            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
-            OnMain(() => localPage.FindByName<Entry>("txtDir").Text = local);
-            Click(localPage, "btnSearch");
-            WaitFor(() => localPage.FindByName<Button>("btnToUp").IsEnabled);
-            Toolbar(localPage, OnMain(() => AppResources.Paste));
+            Toolbar(Local(local), OnMain(() => AppResources.Paste));
             WaitFor(() => File.Exists(Path.Combine(local, "dir", "deep.txt")));
             Assert.Equal("deep", File.ReadAllText(Path.Combine(local, "dir", "deep.txt")));
         }
