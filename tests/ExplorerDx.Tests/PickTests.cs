@@ -42,6 +42,32 @@ namespace ExplorerDx.Tests
         }
 
         [Fact]
+        public void Pick_InFolderMode_ListsFoldersAndReturnsTheTappedOne()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(ExternalStorage, "pickfolder")).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            Android.Content.Intent result = null;
+            System.Action<Activity, Result, Android.Content.Intent> onResult = (a, code, data) => result = code == Result.Ok ? data : null;
+            ActivityThread.ActivityResult += onResult;
+            try
+            {
+                Start(Android.Content.Intent.ActionGetContent, null, ("filepath", folder + "?isfolder=true"));
+                var page = WaitFor(() => CurrentPage as LocalListPage);
+                var list = WaitFor(() => page.FileList.Count == 1 ? page.FileList.ToList() : null);
+                Assert.Equal("/sub", list.Single().FileName);
+
+                OnMain(() => page.FindByName<ListView>("lvResult").SelectedItem = list.Single());
+                WaitFor(() => result);
+                Assert.Equal(Path.Combine(folder, "sub") + "/", result.GetStringExtra("filepath"));
+            }
+            finally
+            {
+                ActivityThread.ActivityResult -= onResult;
+            }
+        }
+
+        [Fact]
         public void Pick_OfAFolderThatDoesNotExist_Alerts()
         {
             Start(Android.Content.Intent.ActionPick, null, ("filepath", Path.Combine(ExternalStorage, "no-such-folder")));
