@@ -14,26 +14,16 @@ namespace ExplorerDx.Tests
     /// </summary>
     public class PickTests
     {
-        [Fact]
-        public void Pick_OpensTheGivenFolder_AndReturnsTheTappedFile()
+        /// <summary>Runs the job and gives the data of the Ok result the calling app receives.</summary>
+        private static Android.Content.Intent Returned(System.Action job)
         {
-            var folder = Directory.CreateDirectory(Path.Combine(ExternalStorage, "pick")).FullName;
-            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
-            Directory.CreateDirectory(Path.Combine(folder, "sub"));
             Android.Content.Intent result = null;
             System.Action<Activity, Result, Android.Content.Intent> onResult = (a, code, data) => result = code == Result.Ok ? data : null;
             ActivityThread.ActivityResult += onResult;
             try
             {
-                var activity = Start(Android.Content.Intent.ActionPick, null, ("filepath", folder));
-                var page = WaitFor(() => CurrentPage as LocalListPage);
-                var list = WaitFor(() => page.FileList.Count == 2 ? page.FileList.ToList() : null);
-                Assert.Equal(new[] { "/sub", "a.txt" }, list.Select(f => f.FileName));
-
-                OnMain(() => page.FindByName<ListView>("lvResult").SelectedItem = list.Single(f => f.IsFile));
-                WaitFor(() => result);
-                Assert.Equal(Path.Combine(folder, "a.txt"), result.GetStringExtra("filepath"));
-                Assert.DoesNotContain(activity, ActivityThread.Activities);
+                job();
+                return WaitFor(() => result);
             }
             finally
             {
@@ -42,15 +32,32 @@ namespace ExplorerDx.Tests
         }
 
         [Fact]
+        public void Pick_OpensTheGivenFolder_AndReturnsTheTappedFile()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(ExternalStorage, "pick")).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            Activity activity = null;
+            var result = Returned(() =>
+            {
+                activity = Start(Android.Content.Intent.ActionPick, null, ("filepath", folder));
+                var page = WaitFor(() => CurrentPage as LocalListPage);
+                var list = WaitFor(() => page.FileList.Count == 2 ? page.FileList.ToList() : null);
+                Assert.Equal(new[] { "/sub", "a.txt" }, list.Select(f => f.FileName));
+
+                OnMain(() => page.FindByName<ListView>("lvResult").SelectedItem = list.Single(f => f.IsFile));
+            });
+            Assert.Equal(Path.Combine(folder, "a.txt"), result.GetStringExtra("filepath"));
+            Assert.DoesNotContain(activity, ActivityThread.Activities);
+        }
+
+        [Fact]
         public void Pick_InFolderMode_ListsFoldersAndReturnsTheTappedOne()
         {
             var folder = Directory.CreateDirectory(Path.Combine(ExternalStorage, "pickfolder")).FullName;
             File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
-            Android.Content.Intent result = null;
-            System.Action<Activity, Result, Android.Content.Intent> onResult = (a, code, data) => result = code == Result.Ok ? data : null;
-            ActivityThread.ActivityResult += onResult;
-            try
+            var result = Returned(() =>
             {
                 Start(Android.Content.Intent.ActionGetContent, null, ("filepath", folder + "?isfolder=true"));
                 var page = WaitFor(() => CurrentPage as LocalListPage);
@@ -58,13 +65,8 @@ namespace ExplorerDx.Tests
                 Assert.Equal("/sub", list.Single().FileName);
 
                 OnMain(() => page.FindByName<ListView>("lvResult").SelectedItem = list.Single());
-                WaitFor(() => result);
-                Assert.Equal(Path.Combine(folder, "sub") + "/", result.GetStringExtra("filepath"));
-            }
-            finally
-            {
-                ActivityThread.ActivityResult -= onResult;
-            }
+            });
+            Assert.Equal(Path.Combine(folder, "sub") + "/", result.GetStringExtra("filepath"));
         }
 
         [Fact]
