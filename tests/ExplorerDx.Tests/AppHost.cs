@@ -72,12 +72,27 @@ namespace ExplorerDx.Tests
         }
 
         /// <summary>Ticks every entry in Check mode and runs a toolbar item (Copy, Cut) on them.</summary>
-        public static void TickAll(Page page, string action)
+        public static void TickAll(Page page, string action) => Tick(page, action, Names(page));
+
+        /// <summary>Ticks the named entries in Check mode and runs a toolbar item on them.</summary>
+        public static void Tick(Page page, string action, params string[] names)
         {
             Toolbar(page, OnMain(() => Resources.AppResources.Check));
-            foreach (var item in Listed(page))
-                OnMain(() => item.IsDeleting = true);
+            foreach (var name in names)
+                OnMain(() => Item(page, name).IsDeleting = true);
             Toolbar(page, action);
+        }
+
+        /// <summary>A fresh folder under root with file.txt and a folder holding deep.txt.</summary>
+        public static string MakeTree(string root, string name, string folderName)
+        {
+            var folder = Path.Combine(root, name);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Directory.CreateDirectory(Path.Combine(folder, folderName));
+            File.WriteAllText(Path.Combine(folder, "file.txt"), "remote");
+            File.WriteAllText(Path.Combine(folder, folderName, "deep.txt"), "deep");
+            return folder;
         }
 
         /// <summary>Types a folder into a file list page and searches it.</summary>

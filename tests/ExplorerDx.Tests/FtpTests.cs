@@ -17,13 +17,7 @@ namespace ExplorerDx.Tests
         private static string MakeRemote(string name)
         {
             FtpServer.EnsureStarted();
-            var folder = Path.Combine(FtpServer.Root, name);
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-            Directory.CreateDirectory(Path.Combine(folder, "Dir"));
-            File.WriteAllText(Path.Combine(folder, "file.txt"), "remote");
-            File.WriteAllText(Path.Combine(folder, "Dir", "deep.txt"), "deep");
-            return folder;
+            return MakeTree(FtpServer.Root, name, "Dir");
         }
 
         /// <summary>From the top page: FTP, a saved host for the server, Connect.</summary>

@@ -135,13 +135,7 @@ namespace ExplorerDx.Tests
             WaitListed(page, "/Other", "/Sub", "b.txt");
             Assert.False(File.Exists(Path.Combine(folder, "c.txt")));
 
-            Toolbar(page, OnMain(() => AppResources.Check));
-            OnMain(() =>
-            {
-                Item(page, "/Sub").IsDeleting = true;
-                Item(page, "b.txt").IsDeleting = true;
-            });
-            Toolbar(page, OnMain(() => AppResources.RunDelete));
+            Tick(page, OnMain(() => AppResources.RunDelete), "/Sub", "b.txt");
             AnswerAlert();
             var summary = AnswerAlert();
             Assert.Equal(OnMain(() => AppResources.BulkDelete), summary.Title);

@@ -17,13 +17,7 @@ namespace ExplorerDx.Tests
         private static string MakeRemote(string name)
         {
             SmbServer.EnsureStarted();
-            var folder = Path.Combine(SmbServer.Root, name);
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-            Directory.CreateDirectory(Path.Combine(folder, "dir"));
-            File.WriteAllText(Path.Combine(folder, "file.txt"), "remote");
-            File.WriteAllText(Path.Combine(folder, "dir", "deep.txt"), "deep");
-            return folder;
+            return MakeTree(SmbServer.Root, name, "dir");
         }
 
         /// <summary>From the top page: Lan, a saved host for the server, Connect.</summary>
@@ -95,13 +89,7 @@ namespace ExplorerDx.Tests
             WaitListed(page, "/dir", "/new", "moved.txt");
 
             // Several ticked in Check mode.
-            Toolbar(page, OnMain(() => AppResources.Check));
-            OnMain(() =>
-            {
-                Item(page, "/new").IsDeleting = true;
-                Item(page, "moved.txt").IsDeleting = true;
-            });
-            Toolbar(page, OnMain(() => AppResources.RunDelete));
+            Tick(page, OnMain(() => AppResources.RunDelete), "/new", "moved.txt");
             AnswerAlert();
             AnswerAlert();
             WaitFor(() => Directory.GetFileSystemEntries(folder).Length == 1);
