@@ -134,6 +134,45 @@ namespace ExplorerDx.Tests
             Assert.Equal("up", File.ReadAllText(Path.Combine(local, "u.txt")));
         }
 
+        /// <summary>Each file under a folder, by its relative path, with its content.</summary>
+        private static string[] Tree(string folder) => Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
+            .Select(f => Path.GetRelativePath(folder, f) + "=" + File.ReadAllText(f)).OrderBy(f => f).ToArray();
+
+        [Fact]
+        public void CopyAFolderWithTwoLevelsOfSubfolders_ToTheServerAndBack()
+        {
+            var remote = MakeRemote("tree");
+            var local = Path.Combine(ExternalStorage, "ftptree");
+            var back = Path.Combine(ExternalStorage, "ftpback");
+            foreach (var folder in new[] { local, back })
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            Directory.CreateDirectory(back);
+            foreach (var sub in new[] { "", "Sub1", "Sub1/Deep", "Sub2", "Sub2/Deep", "Sub3", "Sub4" })
+                for (int i = 1; i <= 3; i++)
+                {
+                    var file = Path.Combine(Directory.CreateDirectory(Path.Combine(local, "UpDir", sub)).FullName, $"f{i}.txt");
+                    File.WriteAllText(file, file);
+                }
+
+            Start();
+            var localPage = Local(local);
+            WaitListed(localPage, "/UpDir");
+            Tick(localPage, OnMain(() => AppResources.Copy), "/UpDir");
+            var page = Connect(start: false);
+            Show(page, Url("tree/"));
+            Toolbar(page, OnMain(() => AppResources.Paste));
+            WaitListed(page, "Dir", "UpDir", "file.txt");
+            Assert.Equal(Tree(Path.Combine(local, "UpDir")), Tree(Path.Combine(remote, "UpDir")));
+
+            RowAction(Row(page, "UpDir"), OnMain(() => AppResources.Copy));
+            Home();
+            localPage = Local(back);
+            Toolbar(localPage, OnMain(() => AppResources.Paste));
+            WaitListed(localPage, "/UpDir");
+            Assert.Equal(Tree(Path.Combine(local, "UpDir")), Tree(Path.Combine(back, "UpDir")));
+        }
+
         [Fact]
         public void Open_DownloadsIntoDownload_WithANewNameWhenTaken_ThenSendsIt()
         {

@@ -182,7 +182,7 @@ namespace ExplorerDx.Droid.Services
                         var cDir = newPath + dirName + "/";
                         CreateDirectory(cDir);
 
-                        UploadFolder(localDir, cDir);
+                        UploadFolder(localDir, cDir).Wait();
                     }
 
                     foreach (var localFile in Directory.GetFiles(localPath))
@@ -225,7 +225,7 @@ namespace ExplorerDx.Droid.Services
                             // which creates the folder if needed.
                             var loc = newPath + info.FileName + "/";
                             Directory.CreateDirectory(loc);
-                            DownloadFolder(info.Path, loc);
+                            DownloadFolder(info.Path, loc).Wait();
                         }
                         //ファイル
                         else if (info.IsFile)
