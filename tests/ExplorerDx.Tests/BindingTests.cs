@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Android.Content;
 using Android.Runtime;
 using Flurry.Ads;
@@ -100,6 +101,22 @@ namespace ExplorerDx.Tests
             var title = Last("net/bravaren/android/BravarenAdNativeViewBinder$Builder", "titleId");
             Assert.Equal("(I)Lnet/bravaren/android/BravarenAdNativeViewBinder$Builder;", title.Signature);
             Assert.Equal(new object[] { 0x7f010001 }, title.Arguments);
+        }
+
+        [Fact]
+        public void BravarenNativeListenerOnClickAdFromJavaRaisesClickAd()
+        {
+            var native = NewPeer<BravarenAdNative>("net/bravaren/android/BravarenAdNative");
+            object clicked = null;
+            native.ClickAd += (s, e) => clicked = s;
+            var listener = (IJavaObject)Last("net/bravaren/android/BravarenAdNative", "setBravarenAdNativeListener").Arguments[0];
+
+            // As Android does: the connector of the member's Register attribute names the handler
+            // ("method:type, assembly"), whose delegate Java calls with the listener and the ad.
+            var connector = typeof(IBravarenAdNativeListener).GetMethod("OnClickAd").GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
+            var handler = Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic);
+            ((Delegate)handler.Invoke(null, null)).DynamicInvoke(IntPtr.Zero, listener.Handle, native.Handle);
+            Assert.Same(native, clicked);
         }
 
         [Fact]
