@@ -1,5 +1,6 @@
 // The launcher's command line: starts the app as the home screen or another app does, prints what
-// the app shows, and takes a few commands on standard input until it ends.
+// the app shows, and, once the app's first page is shown, takes a few commands on standard input
+// until it ends.
 //
 //   dotnet run --project stubs/Launcher -- [--action ACTION] [--data URI] [--extra KEY=VALUE]...
 //
@@ -42,9 +43,18 @@ namespace Launcher
             PlatformDialogs.Shown += (page, a) => Console.WriteLine("[alert] " + Describe(a));
             ActivityThread.ActivityCreated += activity => Console.WriteLine("[activity] " + activity.GetType().Name);
             ActivityThread.ActivityResult += (activity, result, intent) =>
-                Console.WriteLine($"[result] {activity.GetType().Name} {result} {intent?.Data}");
+                Console.WriteLine($"[result] {activity.GetType().Name} {result} {intent?.Data} {string.Join(" ", intent?.Extras.Select(e => $"{e.Key}={e.Value}") ?? new string[0])}");
 
             AppLauncher.Start(AppLauncher.CreateIntent(action, data, extras));
+
+            // Commands are read once the app's first page is shown (or the app has left), as a
+            // user types only after seeing the screen.
+            Page shown = null;
+            while (shown == null && ActivityThread.Activities.Count > 0)
+            {
+                Thread.Sleep(50);
+                ActivityThread.Invoke(() => shown = CurrentPage());
+            }
 
             string line;
             while ((line = Console.ReadLine()) != null)

@@ -114,10 +114,11 @@ namespace Android.App
         /// <summary>Starts an activity of the app as Android does: create, start, resume.</summary>
         public static Activity Launch(Type activityType, Intent intent, Activity caller = null, int requestCode = -1)
         {
-            // As in the app's process on Android, HOME (Environment.SpecialFolder.Personal) is the
-            // app's files folder.
+            // As in the app's process on Android, HOME and Environment.SpecialFolder.Personal are
+            // the app's files folder; .NET on Linux takes Personal from XDG_DOCUMENTS_DIR.
             var files = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.Context.DataDir, "files")).FullName;
             System.Environment.SetEnvironmentVariable("HOME", files);
+            System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
             Activity activity = null;
             Invoke(() =>
             {

@@ -131,6 +131,8 @@ namespace ExplorerDx.Tests
                 Assert.Equal(intentAction, intent.Action);
                 if (data != null)
                     Assert.StartsWith(data, intent.Data.ToString());
+                else
+                    Assert.Null(intent.Data);
             }
             finally
             {
@@ -223,6 +225,10 @@ namespace ExplorerDx.Tests
                 var csv = Directory.GetFiles(Path.Combine(ExternalStorage, "Documents"), "paidscans*.csv").Single();
                 Assert.Equal(new[] { "code-paid" }, File.ReadAllLines(csv));
                 Assert.Contains("1", Texts(page));
+                // The history is in the app's files folder of this fresh phone, where the window
+                // started empty.
+                var files = Path.Combine(Root, "data", "data", Android.App.Application.Context.PackageName, "files");
+                Assert.True(File.Exists(Path.Combine(files, Models.Common.DatabaseName)));
             }
             finally
             {
