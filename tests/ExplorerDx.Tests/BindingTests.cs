@@ -21,6 +21,15 @@ namespace ExplorerDx.Tests
         private static T NewPeer<T>(string javaClass) where T : class, IJavaObject =>
             Java.Lang.Object.GetObject<T>(JNIEnv.StartCreateInstance(javaClass, "()V"), JniHandleOwnership.TransferLocalRef);
 
+        /// <summary>As Android does: the connector of the member's Register attribute names the handler
+        /// ("method:type, assembly"), whose delegate Java calls with the object and the arguments.</summary>
+        private static Delegate ConnectorHandler(Type type, string member)
+        {
+            var connector = type.GetMethod(member).GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
+            var handler = Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic);
+            return (Delegate)handler.Invoke(null, null);
+        }
+
         [Fact]
         public void FlurryStaticCallsAndListenerReachJava()
         {
@@ -111,11 +120,7 @@ namespace ExplorerDx.Tests
             native.ClickAd += (s, e) => clicked = s;
             var listener = (IJavaObject)Last("net/bravaren/android/BravarenAdNative", "setBravarenAdNativeListener").Arguments[0];
 
-            // As Android does: the connector of the member's Register attribute names the handler
-            // ("method:type, assembly"), whose delegate Java calls with the listener and the ad.
-            var connector = typeof(IBravarenAdNativeListener).GetMethod("OnClickAd").GetCustomAttribute<RegisterAttribute>().Connector.Split(':');
-            var handler = Type.GetType(connector[1], true).GetMethod(connector[0], BindingFlags.Static | BindingFlags.NonPublic);
-            ((Delegate)handler.Invoke(null, null)).DynamicInvoke(IntPtr.Zero, listener.Handle, native.Handle);
+            ConnectorHandler(typeof(IBravarenAdNativeListener), "OnClickAd").DynamicInvoke(IntPtr.Zero, listener.Handle, native.Handle);
             Assert.Same(native, clicked);
         }
 
@@ -129,6 +134,27 @@ namespace ExplorerDx.Tests
             var set = Last("net/bravaren/android/BravarenAdLogger", "setLogLevel");
             Assert.Equal("(Lnet/bravaren/android/BravarenAdLogger$LogLevel;)V", set.Signature);
             Assert.Equal(new object[] { null }, set.Arguments);
+
+            // Java's logMessage reaches the logger set as the Logger, through its connector's handler.
+            var adLogger = NewPeer<BravarenAdLogger>("net/bravaren/android/BravarenAdLogger");
+            adLogger.Logger = new Logging();
+            var level = NewPeer<BravarenAdLogger.LogLevel>("net/bravaren/android/BravarenAdLogger$LogLevel");
+            ConnectorHandler(typeof(IBravarenAdLogging), "LogMessage").DynamicInvoke(IntPtr.Zero, adLogger.Logger.Handle, JNIEnv.NewString("ad loaded"), level.Handle);
+            var logger = (Logging)adLogger.Logger;
+            Assert.Equal("ad loaded", logger.Message);
+            Assert.Same(level, logger.Level);
+        }
+
+        private class Logging : Java.Lang.Object, IBravarenAdLogging
+        {
+            public string Message;
+            public BravarenAdLogger.LogLevel Level;
+
+            public void LogMessage(string p0, BravarenAdLogger.LogLevel p1)
+            {
+                Message = p0;
+                Level = p1;
+            }
         }
     }
 }
