@@ -57,7 +57,7 @@ namespace ExplorerDx.Tests
             Click(page, "btnSave");
             Assert.Equal(OnMain(() => AppResources.SettingPageAlertMessage1), AnswerAlert().Message);
             OnMain(() => Xamarin.Forms.Application.Current.MainPage.SendBackButtonPressed());
-            WaitFor(() => CurrentPage == list && list.HostList.Any(h => h.HostName == host) && list.FindByName<Button>("btnAdd").IsEnabled);
+            WaitFor(() => CurrentPage == list && list.FindByName<Button>("btnAdd").IsEnabled && list.HostList.Any(h => h.HostName == host));
             return page;
         }
 

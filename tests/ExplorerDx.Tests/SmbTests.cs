@@ -103,8 +103,9 @@ namespace ExplorerDx.Tests
             var local = Path.Combine(ExternalStorage, "smblocal");
             if (Directory.Exists(local))
                 Directory.Delete(local, true);
-            Directory.CreateDirectory(Path.Combine(local, "up"));
+            Directory.CreateDirectory(Path.Combine(local, "up", "sub"));
             File.WriteAllText(Path.Combine(local, "up", "u.txt"), "up");
+            File.WriteAllText(Path.Combine(local, "up", "sub", "s.txt"), "sub");
             File.WriteAllText(Path.Combine(local, "local.txt"), "local");
 
             // Local: tick a file and a folder, Cut.
@@ -117,6 +118,7 @@ namespace ExplorerDx.Tests
             Toolbar(page, OnMain(() => AppResources.Paste));
             WaitListed(page, "/dir", "/up", "file.txt", "local.txt");
             Assert.Equal("up", File.ReadAllText(Path.Combine(remote, "up", "u.txt")));
+            Assert.Equal("sub", File.ReadAllText(Path.Combine(remote, "up", "sub", "s.txt")));
             Assert.Equal("local", File.ReadAllText(Path.Combine(remote, "local.txt")));
             Assert.Empty(Directory.GetFileSystemEntries(local));
 

@@ -250,9 +250,7 @@ namespace ExplorerDx.Droid.Services
                         Jcifs.Smb.SmbFile file = new Jcifs.Smb.SmbFile(createFolder, this._auth);
                         file.Mkdir();
 
-                        // Not awaited, so the subfolder's upload runs unobserved and any errors it
-                        // hits are not rethrown here.
-                        this.UploadFolder(d, createFolder);
+                        this.UploadFolder(d, createFolder).Wait();
                     }
 
                     // second time upload files.
@@ -319,7 +317,7 @@ namespace ExplorerDx.Droid.Services
                             Directory.CreateDirectory(createFolder);
 
                             // Download recursively.
-                            DownloadFolder(f.Path, createFolder);
+                            DownloadFolder(f.Path, createFolder).Wait();
                         }
                         else if (f.IsFile)
                         {
@@ -493,7 +491,6 @@ namespace ExplorerDx.Droid.Services
             if (!_isLogon)
                 throw new Exception("You are not logged on to the remote host.");
 
-            // Not awaited; the method returns before the delete finishes and any error is lost.
             Task.Run(() =>
             {
                 // Generate a smb object.
@@ -503,7 +500,7 @@ namespace ExplorerDx.Droid.Services
                 _smbFile.Delete();
 
                 return;
-            });
+            }).Wait();
         }
 
         /// <summary>
@@ -636,7 +633,6 @@ namespace ExplorerDx.Droid.Services
             if (!_isLogon)
                 throw new Exception("You are not logged on to the remote host.");
 
-            // Fire-and-forget, like Delete.
             Task.Run(() =>
             {
                 // Generate a smb instance.
@@ -646,7 +642,7 @@ namespace ExplorerDx.Droid.Services
                 _smbFile.Mkdir();
 
                 return;
-            });
+            }).Wait();
         }
 
         /// <summary>
