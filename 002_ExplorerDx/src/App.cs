@@ -111,7 +111,14 @@ namespace ExplorerDx
         {
             // The image is looked up on the page again on every call, so a newly assigned
             // ResultPage is picked up. This requires ResultPage to be set first.
-            _pickupImage = _resultPage.FindByName<BaseImage>("imgPicture");
+            var foundImage = _resultPage.FindByName<BaseImage>("imgPicture");
+            if (foundImage == null && _pickupImage != null && _pickupImage.Parent != null
+                && _pickupImage.Parent == _resultPage.FindByName<BaseStackLayout>("baseLayout"))
+            {
+                // The image added earlier to this page's "baseLayout" is reused.
+                return;
+            }
+            _pickupImage = foundImage;
             if (_pickupImage == null)
             {
                 // When the page has no "imgPicture", a new image is created and added to
