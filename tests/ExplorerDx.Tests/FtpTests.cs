@@ -88,6 +88,17 @@ namespace ExplorerDx.Tests
             AnswerAlert();
             WaitListed(page, "Dir");
             Assert.Equal(new[] { "Dir" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName));
+
+            // A name that also stands in the path before it and in its extension: only the item
+            // itself is renamed.
+            File.WriteAllText(Path.Combine(folder, "t.txt"), "t");
+            WaitFor(() => page.FindByName<Button>("btnSearch").IsEnabled);
+            Show(page, Url("edit/"));
+            WaitListed(page, "Dir", "t.txt");
+            RowAction(Row(page, "t.txt"), OnMain(() => AppResources.ChangeName));
+            AnswerPrompt("renamed");
+            WaitListed(page, "Dir", "renamed.txt");
+            Assert.Equal("t", File.ReadAllText(Path.Combine(folder, "renamed.txt")));
         }
     
 

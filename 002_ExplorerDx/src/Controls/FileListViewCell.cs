@@ -448,13 +448,14 @@ namespace ExplorerDx.Controls
 
                         await Task.Run(() =>
                         {
-                            // For remote items the new path is made by replacing the old name
-                            // inside the full path. For example, "/share/docs/a.txt" with name "a"
-                            // renamed to "b" becomes "/share/docs/b.txt". Local items pass the
-                            // bare typed text to the service.
+                            // For remote items the new path is made by replacing the old name at
+                            // the start of the path's last part. For example, "/share/docs/a.txt"
+                            // with name "a" renamed to "b" becomes "/share/docs/b.txt". Local items
+                            // pass the bare typed text to the service.
                             if (data.Type != FileSystemType.Local)
                             {
-                                newPath = data.Path.Replace(fileName, result.InputText);
+                                int nameIndex = data.Path.TrimEnd('/').LastIndexOf('/') + 1;
+                                newPath = data.Path.Remove(nameIndex, fileName.Length).Insert(nameIndex, result.InputText);
                             }
 
                             if (data.IsFile)
@@ -585,6 +586,10 @@ namespace ExplorerDx.Controls
             {
                 try
                 {
+                    if (BindingContext == null) return;
+                    // The bound item is read before the confirmation is shown, so the item that
+                    // is deleted is the one the user confirmed.
+                    FileInfo data = (FileInfo)BindingContext;
                     bool ok = await myPage.DisplayAlert(AppResources.RunDelete, AppResources.AskDeleteFileMassage + System.Environment.NewLine + AppResources.FileName + ":" + lblTitle.Text, AppResources.OK, AppResources.Cancel);
                     if (!ok) return;
 
@@ -593,9 +598,6 @@ namespace ExplorerDx.Controls
                     // 削除
                     await Task.Run(() =>
                     {
-                        // The bound item is read when the delete actually runs, after the
-                        // confirmation has been given.
-                        FileInfo data = (FileInfo)BindingContext;
                         if (data.IsFile)
                         {
                             eService2.Delete(data.Path);
@@ -729,6 +731,21 @@ namespace ExplorerDx.Controls
             }
         }
 
+        private void RestoreCompactView()
+        {
+            img.WidthRequest = img.HeightRequest = 50;
+            lblTitle.FontSize = 16;
+            if (lblSize.Parent != layout1) layout1.Children.Add(lblSize);
+            if (lblTitle.Parent != layout2) layout2.Children.Insert(0, lblTitle);
+            BaseStackLayout compact = layout3 ?? layout4;
+            compact.Children.Clear();
+            if (compact == layout3) compact.Children.Add(chkBox);
+            compact.Children.Add(img);
+            compact.Children.Add(layout2);
+            Height = -1;
+            View = compact;
+        }
+
         /// <summary>
         /// Runs each time the row is bound to a new item. It adjusts the menu and the hidden-state
         /// look per item, since cells can be reused for different items.
@@ -760,6 +777,10 @@ namespace ExplorerDx.Controls
                         Height = View.Height;
                     }
                 }
+                else if (this.View != (layout3 ?? layout4))
+                {
+                    RestoreCompactView();
+                }
 
                 // Folders cannot be mailed or shared, and files cannot be zipped here. The menu
                 // items that do not apply to the current item are taken out of its context menu.
@@ -767,10 +788,13 @@ namespace ExplorerDx.Controls
                 {
                     ContextActions.Remove(actionMail);
                     ContextActions.Remove(actionShare);
+                    if (!ContextActions.Contains(actionZip)) ContextActions.Insert(ContextActions.Count - 1, actionZip);
                 }
                 else
                 {
                     ContextActions.Remove(actionZip);
+                    if (!ContextActions.Contains(actionMail)) ContextActions.Insert(1, actionMail);
+                    if (actionShare != null && !ContextActions.Contains(actionShare)) ContextActions.Insert(2, actionShare);
                 }
 
                 // Hidden items are drawn at half opacity and show a label. Both branches set these
