@@ -139,11 +139,13 @@ namespace ExplorerDx.Controls
             {
                 try
                 {
+                    // The bound host is read before the confirmation is shown, so the host that is
+                    // deleted is the one the user confirmed.
+                    HostInfo hi = (HostInfo)BindingContext;
                     // The host name in the prompt comes from the label's bound text, not directly
                     // from the HostInfo.
                     if (await myPage.DisplayAlert(AppResources.RunDelete, AppResources.AskDeleteMassage + Environment.NewLine + AppResources.HostName + ":" + lblTitle.Text, AppResources.OK, AppResources.Cancel))
                     {
-                        HostInfo hi = (HostInfo)BindingContext;
                         // Anything that is not SMB is treated as FTP and removed from FtpSettings.
                         if (hi.Protocol == HostInfo.Protocols.SMB)
                         {
@@ -157,10 +159,9 @@ namespace ExplorerDx.Controls
                                     if (hi.ID.ToString() == App.Settings.LanSettings[i].Split(',')[0])
                                     {
                                         List<string> temp = new List<string>(App.Settings.LanSettings);
-                                        // Remove drops only the first null, so an array with
-                                        // several null slots keeps the rest, and the renumbering
-                                        // loop below would then fail on them.
-                                        temp.Remove(null);
+                                        // RemoveAll drops every null slot, so the renumbering
+                                        // loop below sees only saved entries.
+                                        temp.RemoveAll(x => x == null);
                                         temp.Remove(App.Settings.LanSettings[i]);
                                         App.Settings.LanSettings = temp.ToArray();
 
@@ -187,7 +188,7 @@ namespace ExplorerDx.Controls
                                     if (hi.ID.ToString() == App.Settings.FtpSettings[i].Split(',')[0])
                                     {
                                         List<string> temp = new List<string>(App.Settings.FtpSettings);
-                                        temp.Remove(null);
+                                        temp.RemoveAll(x => x == null);
                                         temp.Remove(App.Settings.FtpSettings[i]);
                                         App.Settings.FtpSettings = temp.ToArray();
 
