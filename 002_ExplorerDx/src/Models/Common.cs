@@ -391,9 +391,13 @@ namespace ExplorerDx.Models
                                 if (token.IsCancellationRequested) break;
 
                                 // Assigning the item back into the collection raises a replace
-                                // notification, so bound views refresh the row. This happens on
-                                // the worker thread.
-                                fList[i] = item;
+                                // notification, so bound views refresh the row. This is posted to
+                                // the main thread.
+                                var index = i;
+                                Device.BeginInvokeOnMainThread(() =>
+                                {
+                                    if (index < fList.Count && fList[index] == item) fList[index] = item;
+                                });
                             }
                             if (token.IsCancellationRequested) break;
                         }
