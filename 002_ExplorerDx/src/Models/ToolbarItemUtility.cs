@@ -316,7 +316,7 @@ namespace ExplorerDx.Models
                             else if(this._type == Common.FileSystemType.FTP)
                             {
                                 // FTP creation runs off the UI thread after the indicator is
-                                // shown. No branch here hides the indicator.
+                                // shown. Only the catch block here hides the indicator.
                                 Common.Indicator.ShowIndicator();
                                 await Task.Run(() =>
                                 {
@@ -330,6 +330,7 @@ namespace ExplorerDx.Models
                     }
                     catch(Exception ex)
                     {
+                        Common.Indicator.HideIndicator();
                         lblError.Text = ex.Message;
                         Library.Utility.LogUtility.OutPutError(ex);
                     }
@@ -582,9 +583,12 @@ namespace ExplorerDx.Models
                                             {
                                                 // A cut between different file systems is an upload
                                                 // followed by a delete of the local source. The
-                                                // delete runs whatever the upload reported in err.
+                                                // delete runs only while err is still empty.
                                                 DependencyService.Get<ISmbService>().Upload(PasteFileInfo.Path, SearchedPath, ref err);
-                                                Common.FileService.Delete(PasteFileInfo.Path);
+                                                if (string.IsNullOrEmpty(err))
+                                                {
+                                                    Common.FileService.Delete(PasteFileInfo.Path);
+                                                }
                                             }
                                             else
                                             {
