@@ -735,12 +735,15 @@ namespace ExplorerDx.Views
 				_toolbarItemUtility = null;
 			}
 
-			// 切断する
-			await Task.Run(() =>
+			try
 			{
-				// Disconnects on a worker thread; with ConfigureAwait(false) the rest of this
-				// method does not return to the UI thread.
-				ftpService.DisConnect();
+				// 切断する
+				await Task.Run(() =>
+				{
+					// Disconnects on a worker thread; the rest of this method returns to the
+					// UI thread.
+					ftpService.DisConnect();
+				});
 
 				// 解放する
 				if (FtpList != null)
@@ -752,7 +755,12 @@ namespace ExplorerDx.Views
 				base.Content = null;
 				// GC
 				GC.Collect();
-			}).ConfigureAwait(false);
+			}
+			catch (Exception ex)
+			{
+				// エラー出力
+				LogUtility.OutPutError(ex);
+			}
 		}
 
 		/// <summary>
