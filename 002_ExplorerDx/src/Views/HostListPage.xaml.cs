@@ -170,6 +170,7 @@ namespace ExplorerDx.Views
                 lvResult.IsEnabled = true;
                 abs.IsEnabled = true;
                 btnAdd.IsEnabled = true;
+                btnSearch.IsEnabled = true;
                 // The layout is recomputed because the result and error labels may have changed
                 // visibility.
                 AbsolutePageXaml_SizeChanged(null, null);
