@@ -412,6 +412,7 @@ namespace Android.Media
         public void Start() => IsPlaying = true;
         public void Pause() => IsPlaying = false;
         public void Stop() => IsPlaying = false;
+        public void Release() => IsPlaying = false;
 
         public class ErrorEventArgs : EventArgs
         {

@@ -28,6 +28,7 @@ namespace ExplorerDx.Droid.Services
             // point where it stopped.
             if (_player == null || !_isPausing)
             {
+                _player?.Release();
                 _player = new MediaPlayer();
                 AssetFileDescriptor afd = null;
                 // A name with no slash is read from the app assets; anything else is treated as a
@@ -75,9 +76,10 @@ namespace ExplorerDx.Droid.Services
             {
                 return;
             }
-            // Stop does not clear _isPausing, so a Play after Pause followed by Stop takes the
-            // resume branch.
+            // Stop clears _isPausing, so a Play after Pause followed by Stop creates a new
+            // player.
             _player.Stop();
+            _isPausing = false;
         }
 
         public void Pause()
