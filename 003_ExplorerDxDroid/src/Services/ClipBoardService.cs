@@ -11,7 +11,7 @@ namespace ExplorerDx.Droid.Services
             var clipboardManager = (ClipboardManager)ExplorerDx.Droid.Models.Forms.Context.GetSystemService(Context.ClipboardService);
 
             // Only the first clip item is read.
-            return clipboardManager.PrimaryClip.GetItemAt(0).Text;
+            return clipboardManager.PrimaryClip?.GetItemAt(0).Text;
         }
 
         public void Copy(string title, string target)
