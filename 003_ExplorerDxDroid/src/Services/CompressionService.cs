@@ -34,7 +34,7 @@ namespace ExplorerDx.Droid.Services
                 // Sorting by name puts directory entries ahead of the files inside them.
                 foreach (var entry in archive.Entries.OrderBy(e => e.FullName))
                 {
-                    var destinationPath = Path.Combine(folderPath, entry.FullName.Replace('/', '\\'));
+                    var destinationPath = Path.Combine(folderPath, entry.FullName.Replace('/', Path.DirectorySeparatorChar));
                     // Each entry is checked before anything is written, and the whole extraction
                     // stops at the first entry that resolves outside the target folder.
                     if (!IsInsideFolder(basePath, destinationPath))
