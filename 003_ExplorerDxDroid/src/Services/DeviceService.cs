@@ -156,8 +156,12 @@ namespace ExplorerDx.Droid.Services
             PowerManager pow = (PowerManager)ExplorerDx.Droid.Models.Forms.Context.GetSystemService(Android.Content.Context.PowerService);
             var context = (Context)ExplorerDx.Droid.Models.Forms.Context;
             var packageName = context.PackageManager.GetPackageInfo(context.PackageName, 0).PackageName;
-            // Each call replaces _wakeLock without releasing the previous one, and EnableSleep
-            // releases only the most recent.
+            // A lock still held from an earlier call is released before the new one is taken, so
+            // EnableSleep releases the only one held.
+            if (_wakeLock != null)
+            {
+                _wakeLock.Release();
+            }
             _wakeLock = pow.NewWakeLock(WakeLockFlags.Full, packageName);
             _wakeLock.Acquire();
         }
@@ -282,7 +286,7 @@ namespace ExplorerDx.Droid.Services
                 }
                 else
                 {
-                    size += Android.OS.Environment.GetExternalStoragePublicDirectory(externalPath).FreeSpace;
+                    size += new Java.IO.File(externalPath).FreeSpace;
                 }
             }
             if (Build.VERSION.SdkInt <= BuildVersionCodes.P)
@@ -411,7 +415,7 @@ namespace ExplorerDx.Droid.Services
                 }
                 else
                 {
-                    size += Android.OS.Environment.GetExternalStoragePublicDirectory(externalPath).TotalSpace;
+                    size += new Java.IO.File(externalPath).TotalSpace;
                 }
             }
             if (Build.VERSION.SdkInt <= BuildVersionCodes.P)
