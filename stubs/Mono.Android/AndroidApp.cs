@@ -196,6 +196,8 @@ namespace Android.App
             public Builder SetTitle(string title) { dialog.Title = title; return this; }
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
             public Builder SetView(View view) { dialog.View = view; return this; }
+            // Dialogs here close only through their buttons; nothing cancels them.
+            public Builder SetCancelable(bool cancelable) => this;
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
             {

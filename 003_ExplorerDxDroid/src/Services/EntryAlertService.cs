@@ -49,6 +49,7 @@ namespace ExplorerDx.Droid.Services
             alert.SetTitle(title);
             alert.SetMessage(message);
             alert.SetView(layout);
+            alert.SetCancelable(false);
             alert.SetNegativeButton(cancel, (o, e) =>
             {
                 // Cancel always reports IsChecked as false, whatever the checkbox shows.
