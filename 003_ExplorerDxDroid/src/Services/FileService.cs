@@ -195,7 +195,7 @@ namespace ExplorerDx.Droid.Services
 
         public DateTime GetCreationTime(string filePath)
         {
-            return System.IO.File.GetCreationTimeUtc(filePath);
+            return System.IO.File.GetCreationTime(filePath);
         }
 
         public DateTime GetCreationTimeUtc(string filePath)
@@ -205,7 +205,7 @@ namespace ExplorerDx.Droid.Services
 
         public DateTime GetLastWriteTime(string filePath)
         {
-            return System.IO.File.GetLastWriteTimeUtc(filePath);
+            return System.IO.File.GetLastWriteTime(filePath);
         }
 
         public DateTime GetLastWriteTimeUtc(string filePath)
