@@ -28,10 +28,10 @@ public class NetworkService : INetworkService
         var networkInfo/*NetworkInfo*/ = connectivityManager.ActiveNetworkInfo;
         if (networkInfo != null && networkInfo.IsConnected) return true;
 
-        if (connectivityManager.GetNetworkInfo(ConnectivityType.Wifi).IsConnected) return true;
+        if (connectivityManager.GetNetworkInfo(ConnectivityType.Wifi)?.IsConnected == true) return true;
 
         var mobileInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile);
-        if (mobileInfo.IsRoaming && mobileInfo.IsConnected) return true;
+        if (mobileInfo != null && mobileInfo.IsRoaming && mobileInfo.IsConnected) return true;
 
         return false;
     }
