@@ -28,6 +28,17 @@ namespace ExplorerDx.Droid
         /// </summary>
         static readonly string TAG = "X:" + typeof(SplashActivity).Name;
 
+        protected override void OnCreate(Bundle? savedInstanceState)
+        {
+            // The splash screen has to be installed before base.OnCreate so the splash theme takes
+            // effect for this activity.
+            SplashScreen.InstallSplashScreen(this);
+
+            base.OnCreate(savedInstanceState);
+
+            Log.Debug(TAG, "SplashActivity.OnCreate");
+        }
+
         //起動時のImage画像を作成しなくても、splash画面が使われる。
         public override void OnCreate(Bundle? savedInstanceState, PersistableBundle? persistentState)
         {
