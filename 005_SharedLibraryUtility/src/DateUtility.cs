@@ -25,13 +25,13 @@ namespace SharedLibrary.Utility
 
             //年
             var Year = today.LocalDateTime.Year;
-            // Never earlier than oldDate's year. A 29 February oldDate throws when that year is
-            // not a leap year.
+            // Never earlier than oldDate's year. A 29 February oldDate becomes 28 February when
+            // that year is not a leap year.
             if (Year <= oldDate.LocalDateTime.Year)
                 Year = oldDate.LocalDateTime.Year;
 
             //指定日+現在年月
-            DateTimeOffset recentDay = new DateTimeOffset(new DateTime(Year, oldDate.LocalDateTime.Month, oldDate.LocalDateTime.Day));
+            DateTimeOffset recentDay = new DateTimeOffset(new DateTime(Year, oldDate.LocalDateTime.Month, Math.Min(oldDate.LocalDateTime.Day, DateTime.DaysInMonth(Year, oldDate.LocalDateTime.Month))));
 
             //現在日 <= 最終日で現在回数の場合
             if (count == 0 && today <= recentDay)
