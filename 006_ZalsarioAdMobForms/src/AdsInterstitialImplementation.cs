@@ -57,6 +57,7 @@ namespace Zalsario.AdMob.Forms
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.ToString());
+                showTask.TrySetResult(false);
             }
 
             // Completes when the callback sets a result: true once the AdMob ad is shown, false
