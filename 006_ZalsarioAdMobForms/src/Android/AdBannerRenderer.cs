@@ -19,8 +19,8 @@ namespace Zalsario.AdMob.Forms.Android
     public class AdBannerRenderer : ViewRenderer
     {
         /// <summary>
-        /// AdmobListener reaches the backup logic only through this, so a banner load failure acts
-        /// on the most recently constructed renderer.
+        /// The most recently constructed renderer; AdmobListener falls back to it when it was not
+        /// given the renderer that owns its banner.
         /// </summary>
         public static AdBannerRenderer Instance { get; set; }
         private int _bravarenSpotId;
@@ -60,7 +60,7 @@ namespace Zalsario.AdMob.Forms.Android
                     _adview.AdSize = _adSize;
                     _adview.AdUnitId = _adsbanner.AdID;
                     //Listener追加
-                    _adview.AdListener = new AdmobListener();
+                    _adview.AdListener = new AdmobListener { Renderer = this };
                     //prepare ad
                     var requestbuilder = new AdRequest.Builder();
                     // Loading starts before SetNativeControl; a failure arrives through
@@ -192,6 +192,8 @@ namespace Zalsario.AdMob.Forms.Android
 	/// </summary>
     public class AdmobListener : AdListener
     {
+        internal AdBannerRenderer Renderer { get; set; }
+
         public override void OnAdOpened()
         {
             base.OnAdOpened();
@@ -212,7 +214,8 @@ namespace Zalsario.AdMob.Forms.Android
             base.OnAdFailedToLoad(p0);
 
             //バックアップ表示
-            if (AdBannerRenderer.Instance != null) AdBannerRenderer.Instance.ShowBackupBanner();
+            var renderer = Renderer ?? AdBannerRenderer.Instance;
+            if (renderer != null) renderer.ShowBackupBanner();
         }
 
         /// <summary>
