@@ -60,6 +60,11 @@ namespace Zalsario.AdMob.Forms.Android
             catch(Exception ex)
             {
                 System.Console.WriteLine(ex.ToString());
+                if (_showTask != null)
+                {
+                    _showTask.TrySetResult(false);
+                    _showTask = null;
+                }
             }
         }
         /// <summary>
