@@ -116,7 +116,7 @@ namespace ExplorerDx.Controls
                             {
                                 if (dispInfoItemSourceArray[i] != null)
                                 {
-                                    //#32 #27 #30対応 選択状態のクリア
+                                    //選択状態のクリア
                                     ViewModels.FileInfo info = dispInfoItemSourceArray[i];
                                     // Each toggle, on or off, clears every row's selection so no
                                     // stale marks carry over.
@@ -136,7 +136,7 @@ namespace ExplorerDx.Controls
                             {
                                 if (dispInfoItemSourceArray[i] != null)
                                 {
-                                    //#32 #27 #30対応 選択状態のクリア
+                                    //選択状態のクリア
                                     ViewModels.HostInfo info = dispInfoItemSourceArray[i];
                                     info.IsDeleting = false;
                                     dispInfoItemSourceArray[i] = info;
