@@ -18,6 +18,8 @@ using ExplorerDx.Droid.Services;
 
 using ExplorerDx.Library.Utility;
 
+using ExplorerDx.Models.ConstantValues;
+
 using Flurry.Analytics;
 
 using Java.IO;
@@ -230,7 +232,7 @@ namespace ExplorerDx.Droid
 
                 // Request 1002 only returns from the all-files-access settings screen, and it
                 // carries no picked file.
-                if (requestCode == 1002)
+                if (requestCode == RequestCode.AllFilePermission)
 
                 {
 

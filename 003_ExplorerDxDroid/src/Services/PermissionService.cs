@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Telephony;
 using ExplorerDx.Droid.Models;
 using ExplorerDx.Library.Utility;
+using ExplorerDx.Models.ConstantValues;
 using ExplorerDx.Services;
 using File = Java.IO.File;
 
@@ -85,7 +86,7 @@ public class PermissionService : IPermissionService
         {
             if (context.CheckSelfPermission(permission) != Permission.Granted)
             {
-                ((Android.App.Activity)context).RequestPermissions(permissions, 1001);
+                ((Android.App.Activity)context).RequestPermissions(permissions, RequestCode.Permission);
                 return;
             }
         }
@@ -120,7 +121,7 @@ public class PermissionService : IPermissionService
                 var intent = new Intent("android.settings.MANAGE_ALL_FILES_ACCESS_PERMISSION");
                 intent.AddCategory(Intent.CategoryDefault);
                 intent.SetData(Android.Net.Uri.Parse("package:" + packageName)); // アプリケーションパッケージが指定されていないと、ファイラー選択ダイアログ表示になる
-                activity.StartActivityForResult(intent, 1002);
+                activity.StartActivityForResult(intent, RequestCode.AllFilePermission);
             }
             catch (System.Exception)
             {
@@ -129,7 +130,7 @@ public class PermissionService : IPermissionService
                 // If the package-specific screen cannot be opened, the general all-files access
                 // screen opens instead. Both report back with request code 1002.
                 intent.SetAction("android.settings.MANAGE_ALL_FILES_ACCESS_PERMISSION");
-                activity.StartActivityForResult(intent, 1002);
+                activity.StartActivityForResult(intent, RequestCode.AllFilePermission);
             }
         }
         catch (Exception ex)
