@@ -17,7 +17,7 @@ namespace ExplorerDx.Droid.Services
         }
         public string GetPackageName()
         {
-            var context = (Context)Forms.Context;
+            var context = Forms.Context;
             return context.PackageManager.GetPackageInfo(context.PackageName, 0).PackageName;
         }
         public string GetUrlSheme()
@@ -35,12 +35,12 @@ namespace ExplorerDx.Droid.Services
         }
         public string GetVersionName()
         {
-            var context = (Context)Forms.Context;
+            var context = Forms.Context;
             return context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
         }
         public int GetVersionCode()
         {
-            var context = (Context)Forms.Context;
+            var context = Forms.Context;
             return context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionCode;
         }
         public string GetXamarinVersion()

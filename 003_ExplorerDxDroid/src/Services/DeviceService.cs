@@ -110,7 +110,7 @@ namespace ExplorerDx.Droid.Services
             }
             // The system setting runs from 0 to 255, so it is divided by 255 to match the window's
             // 0 to 1 scale; for example 128 gives about 0.50.
-            return (float)value / (float)0xff;
+            return (float)value / 0xff;
         }
 
         public static int GetRotation()
@@ -154,7 +154,7 @@ namespace ExplorerDx.Droid.Services
         public void DisableSleep()
         {
             PowerManager pow = (PowerManager)ExplorerDx.Droid.Models.Forms.Context.GetSystemService(Android.Content.Context.PowerService);
-            var context = (Context)ExplorerDx.Droid.Models.Forms.Context;
+            var context = ExplorerDx.Droid.Models.Forms.Context;
             var packageName = context.PackageManager.GetPackageInfo(context.PackageName, 0).PackageName;
             // A lock still held from an earlier call is released before the new one is taken, so
             // EnableSleep releases the only one held.
@@ -207,7 +207,7 @@ namespace ExplorerDx.Droid.Services
             var ifilter = new IntentFilter(Intent.ActionBatteryChanged);
             Intent batteryStatus = Android.App.Application.Context.RegisterReceiver(null, ifilter);
             // The battery reports tenths of a degree Celsius; for example 315 becomes 31.5.
-            return (float)batteryStatus.GetIntExtra(BatteryManager.ExtraTemperature, 0) / 10f;
+            return batteryStatus.GetIntExtra(BatteryManager.ExtraTemperature, 0) / 10f;
         }
 
         public bool IsIgnoringBatteryOptimizations()

@@ -41,7 +41,7 @@ namespace ExplorerDx.Droid.Services
         private void ShowMessage(string message, GravityFlags flag)
         {
             // Falls back to the activity, then to the application context.
-            if (_activity != null && _context == null) _context = (Context)_activity;
+            if (_activity != null && _context == null) _context = _activity;
             if (_context == null) _context = Android.App.Application.Context;
 
             Android.Widget.Toast toast = Android.Widget.Toast.MakeText(_context, message, ToastLength.Short);
