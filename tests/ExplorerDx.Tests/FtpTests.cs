@@ -43,16 +43,22 @@ namespace ExplorerDx.Tests
         [Fact]
         public void Browse_FoldersThenFiles_IntoAFolderAndBack()
         {
-            MakeRemote("browse");
+            var folder = MakeRemote("browse");
+            // A name with spaces, and a file of 3 GiB (sparse on disk).
+            File.WriteAllText(Path.Combine(folder, "my notes.txt"), "notes");
+            using (var big = File.Create(Path.Combine(folder, "big.bin")))
+                big.SetLength(3L << 30);
             var page = Connect();
             Show(page, Url("browse/"));
-            WaitListed(page, "Dir", "file.txt");
-            Assert.Equal(6, OnMain(() => Listed(page).Single(f => f.IsFile).FileSize));
+            WaitListed(page, "Dir", "big.bin", "file.txt", "my notes.txt");
+            Assert.Equal(6, OnMain(() => Item(page, "file.txt").FileSize));
+            Assert.Equal(5, OnMain(() => Item(page, "my notes.txt").FileSize));
+            Assert.Equal(3L << 30, OnMain(() => Item(page, "big.bin").FileSize));
 
             RowAction(Row(page, "Dir"), OnMain(() => AppResources.Open));
             WaitListed(page, "deep.txt");
             Click(page, "btnToUp");
-            WaitListed(page, "Dir", "file.txt");
+            WaitListed(page, "Dir", "big.bin", "file.txt", "my notes.txt");
         }
 
         [Fact]
@@ -182,6 +188,26 @@ namespace ExplorerDx.Tests
             Toolbar(localPage, OnMain(() => AppResources.Paste));
             WaitListed(localPage, "/UpDir");
             Assert.Equal(Tree(Path.Combine(local, "UpDir")), Tree(Path.Combine(back, "UpDir")));
+        }
+
+        [Fact]
+        public void CopyAFolderWhoseFilesTheServerRefuses_ToLocal_ShowsTheError()
+        {
+            // The server lets its user list "listonly" but not fetch from it.
+            MakeRemote("listonly");
+            var back = Path.Combine(ExternalStorage, "ftprefused");
+            if (Directory.Exists(back))
+                Directory.Delete(back, true);
+            Directory.CreateDirectory(back);
+
+            var page = Connect();
+            Show(page, Url(""));
+            WaitFor(() => Names(page).Contains("listonly") && page.FindByName<Button>("btnToUp").IsEnabled);
+            RowAction(Row(page, "listonly"), OnMain(() => AppResources.Copy));
+            Home();
+            var localPage = Local(back);
+            Toolbar(localPage, OnMain(() => AppResources.Paste));
+            WaitFor(() => localPage.FindByName<Label>("lblError").IsVisible && localPage.FindByName<Label>("lblError").Text.Contains("/listonly/"));
         }
 
         [Fact]

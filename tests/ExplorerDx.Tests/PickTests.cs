@@ -70,6 +70,23 @@ namespace ExplorerDx.Tests
         }
 
         [Fact]
+        public void GetContent_WithoutTheExtra_ReturnsTheTappedFileAsAContentUri()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(ExternalStorage, "getcontent")).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            var result = Returned(() =>
+            {
+                Start(Android.Content.Intent.ActionGetContent, folder);
+                var page = WaitFor(() => CurrentPage as LocalListPage);
+                var list = WaitFor(() => page.FileList.Count == 1 ? page.FileList.ToList() : null);
+
+                OnMain(() => page.FindByName<ListView>("lvResult").SelectedItem = list.Single());
+            });
+            Assert.Equal("content", result.Data.Scheme);
+            Assert.True(result.Flags.HasFlag(Android.Content.ActivityFlags.GrantReadUriPermission));
+        }
+
+        [Fact]
         public void Pick_OfAFolderThatDoesNotExist_Alerts()
         {
             Start(Android.Content.Intent.ActionPick, null, ("filepath", Path.Combine(ExternalStorage, "no-such-folder")));

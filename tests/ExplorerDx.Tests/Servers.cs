@@ -74,6 +74,8 @@ namespace ExplorerDx.Tests
     public static class SmbServer
     {
         public const string Share = "share";
+        /// <summary>A share that the user may not open.</summary>
+        public const string RefusingShare = "refusing";
         public const string User = "explorerdx";
         public const string Password = "smbsecret";
 
@@ -88,7 +90,7 @@ namespace ExplorerDx.Tests
                 return;
             var dir = Path.Combine(Path.GetTempPath(), "explorerdx-samba");
             var script = Path.Combine(AppContext.BaseDirectory, "Data", "smbserver.sh");
-            var process = Process.Start(new ProcessStartInfo("bash", $"{script} {dir} {Share} {User} {Password}")
+            var process = Process.Start(new ProcessStartInfo("bash", $"{script} {dir} {Share} {User} {Password} {RefusingShare}")
             {
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,

@@ -139,6 +139,75 @@ namespace ExplorerDx.Tests
         }
 
         [Fact]
+        public void CopyAFileWithNoExtensionWhoseNameIsTaken_ToTheShareAndBack_GetsANumber()
+        {
+            var remote = MakeRemote("noext");
+            File.WriteAllText(Path.Combine(remote, "readme"), "remote");
+            var local = Path.Combine(ExternalStorage, "smbnoext");
+            if (Directory.Exists(local))
+                Directory.Delete(local, true);
+            Directory.CreateDirectory(local);
+            File.WriteAllText(Path.Combine(local, "readme"), "local");
+
+            Start();
+            var localPage = Local(local);
+            WaitListed(localPage, "readme");
+            RowAction(Row(localPage, "readme"), OnMain(() => AppResources.Copy));
+            var page = Connect(start: false);
+            Show(page, Url("share/noext/"));
+            Toolbar(page, OnMain(() => AppResources.Paste));
+            WaitListed(page, "/dir", "file.txt", "readme", "readme_2");
+            Assert.Equal("local", File.ReadAllText(Path.Combine(remote, "readme_2")));
+
+            RowAction(Row(page, "readme"), OnMain(() => AppResources.Copy));
+            Home();
+            Toolbar(Local(local), OnMain(() => AppResources.Paste));
+            WaitFor(() => File.Exists(Path.Combine(local, "readme_2")));
+            Assert.Equal("remote", File.ReadAllText(Path.Combine(local, "readme_2")));
+        }
+
+        [Fact]
+        public void CopyAFolderHoldingALinkToNothing_ToTheShare_ShowsTheError()
+        {
+            var remote = MakeRemote("unreadable");
+            var up = Path.Combine(ExternalStorage, "smbunreadable", "up");
+            if (Directory.Exists(up))
+                Directory.Delete(up, true);
+            Directory.CreateDirectory(up);
+            File.WriteAllText(Path.Combine(up, "a.txt"), "a");
+            File.CreateSymbolicLink(Path.Combine(up, "gone.txt"), Path.Combine(up, "missing"));
+            // The link must not be the last file read.
+            for (int i = 0; i < 10 && Directory.GetFiles(up).Last().EndsWith("gone.txt"); i++)
+                File.WriteAllText(Path.Combine(up, $"f{i}.txt"), "f");
+
+            Start();
+            var localPage = Local(Path.GetDirectoryName(up));
+            WaitListed(localPage, "/up");
+            Tick(localPage, OnMain(() => AppResources.Copy), "/up");
+            var page = Connect(start: false);
+            Show(page, Url("share/unreadable/"));
+            Toolbar(page, OnMain(() => AppResources.Paste));
+            WaitFor(() => page.FindByName<Label>("lblError").IsVisible && page.FindByName<Label>("lblError").Text.Contains("gone.txt"));
+            Assert.Equal("a", File.ReadAllText(Path.Combine(remote, "up", "a.txt")));
+        }
+
+        [Fact]
+        public void CopyAFileToAShareThatRefusesTheUser_ShowsTheError()
+        {
+            var local = Directory.CreateDirectory(Path.Combine(ExternalStorage, "smbrefused")).FullName;
+            File.WriteAllText(Path.Combine(local, "r.txt"), "r");
+
+            Start();
+            var localPage = Local(local);
+            WaitListed(localPage, "r.txt");
+            RowAction(Row(localPage, "r.txt"), OnMain(() => AppResources.Copy));
+            var page = Connect(start: false);
+            Show(page, Url(SmbServer.RefusingShare + "/"));
+            Toolbar(page, OnMain(() => AppResources.Paste));
+            Assert.Contains("ACCESS_DENIED", AnswerAlert().Message);
+        }
+
+        [Fact]
         public void Open_DownloadsIntoDownload_ThenSendsIt()
         {
             MakeRemote("open");

@@ -1,6 +1,7 @@
 using Android.Content;
 using Android.Net;
 using Android.OS;
+using AndroidX.Core.Content;
 using ExplorerDx.Droid.Models;
 using ExplorerDx.Services;
 
@@ -11,7 +12,8 @@ namespace ExplorerDx.Droid.Services
     {
         /// <summary>
         /// Replies in the same form the caller asked in: a "filepath" extra if the launching intent
-        /// carried one, otherwise a file URI with a wildcard MIME type.
+        /// carried one, otherwise a content URI from the FileProvider, which the caller may read,
+        /// with a wildcard MIME type.
         /// </summary>
         public void ReturnApp(string filePath)
         {
@@ -24,7 +26,10 @@ namespace ExplorerDx.Droid.Services
             }
             else
             {
-                intent.SetDataAndType(Uri.Parse("file://" + filePath), "*/*");
+                // A file URI that leaves the app throws on Android 7 and later.
+                intent.SetDataAndType(FileProvider.GetUriForFile(activity,
+                    activity.PackageName + ".fileprovider", new Java.IO.File(filePath)), "*/*");
+                intent.AddFlags(ActivityFlags.GrantReadUriPermission);
             }
 
             // The pending return state is cleared before Finish so that a later launch does not

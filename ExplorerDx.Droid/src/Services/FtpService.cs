@@ -8,6 +8,7 @@ using ExplorerDx.Services;
 using ExplorerDx.ViewModels;
 using ExplorerDx.Library.Utility;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Xamarin.Forms;
 using System.Threading.Tasks;
 
@@ -232,6 +233,9 @@ namespace ExplorerDx.Droid.Services
                         {
                             var dPath = newPath;
                             Download(info.Path, ref dPath);
+                            // Download leaves the path empty when the file could not be fetched.
+                            if (string.IsNullOrEmpty(dPath))
+                                throw new Exception("Could not download " + info.Path);
                         }
                     }
 
@@ -295,26 +299,27 @@ namespace ExplorerDx.Droid.Services
 
         private ViewModels.FileInfo GetFileInfo(string info, string path)
         {
-            // The name is everything after the last space of the listing line.
-            int blankIndex = info.LastIndexOf(" ");
+            // The name is everything after the space that ends the eighth field (permissions,
+            // links, owner, group, size and the three parts of the date), so it may hold spaces.
+            int blankIndex = Regex.Match(info, @"^(\S+\s+){7}\S+").Length;
             var fileName = info.Substring(blankIndex + 1);
             // Only entries starting with "d" count as folders; every other entry type, links
             // included, is treated as a file.
             var isFile = !info.StartsWith("d");
             var imgPath = "ExplorerDx.Resources.Images.FolderIcon.png";
             // Folders keep -1 as their size.
-            int fileSize = -1;
+            long fileSize = -1;
             if (isFile)
             {
                 imgPath = ImgConverter.GetImagePath(fileName);
                 // The size is the 13 characters ending one space before the 12-character date,
                 // right-aligned in a Unix-style listing line; e.g. "-rw-r--r-- 1 u g 1234 Jan  5
                 // 09:30 a.txt" gives 1234.
-                fileSize = int.Parse(info.Substring(blankIndex - 26, 13).Trim());
+                fileSize = long.Parse(info.Substring(blankIndex - 26, 13).Trim());
             }
 
-            // The date is the 12 characters just before the last space, such as "Jan  5 09:30" for
-            // recent entries or "Jan  5  2020" for older ones.
+            // The date is the 12 characters just before the name's space, such as "Jan  5 09:30"
+            // for recent entries or "Jan  5  2020" for older ones.
             var datetimeStr = info.Substring(blankIndex - 12, 12);
             // A day below 10 is padded with a space; it becomes "0" so that "dd" matches, e.g.
             // "Jan  5 09:30" becomes "Jan 05 09:30".

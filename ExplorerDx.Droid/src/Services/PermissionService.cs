@@ -59,12 +59,11 @@ public class PermissionService : IPermissionService
             // Android 6.0 以前は無視する
             if ((int)Build.VERSION.SdkInt < 23) return;
 
-            // The read and write grant flags are added to the activity's launch intent before its
-            // flags are passed on. Failures are logged, not thrown.
+            // Only the read and write grant flags are taken; the activity's launch intent is left
+            // as it is. Failures are logged, not thrown.
             var activity = Forms.MainActivity;
-            var intent = activity.Intent;
-            intent.AddFlags(ActivityFlags.GrantReadUriPermission | ActivityFlags.GrantWriteUriPermission);
-            activity.ContentResolver.TakePersistableUriPermission(uri, intent.Flags);
+            var flags = ActivityFlags.GrantReadUriPermission | ActivityFlags.GrantWriteUriPermission;
+            activity.ContentResolver.TakePersistableUriPermission(uri, flags);
         }
         catch (Exception ex)
         {

@@ -160,10 +160,9 @@ namespace ExplorerDx.Droid.Services
                     while (Exists(tmp))
                     {
                         sequence = sequence + 1;
-                        // For example, report.txt becomes report_2.txt, then report_3.txt. Replace
-                        // removes every occurrence of the extension, so a name that contains it
-                        // twice is changed in more than one place.
-                        tmp = upPath.Replace(extension, "") + "_" + sequence + extension;
+                        // For example, report.txt becomes report_2.txt, then report_3.txt, and
+                        // report becomes report_2.
+                        tmp = upPath.Substring(0, upPath.Length - extension.Length) + "_" + sequence + extension;
                     }
                     upPath = tmp;
 
@@ -256,9 +255,11 @@ namespace ExplorerDx.Droid.Services
                     // second time upload files.
                     foreach (string f in Directory.GetFiles(localPath))
                     {
-                        // err is overwritten on every call, so only the last file's result decides
-                        // whether an exception is thrown.
-                        this.Upload(f, newPath, ref err);
+                        // A failed file's message is kept, so a later file's success does not
+                        // hide it.
+                        string fileErr = string.Empty;
+                        if (!this.Upload(f, newPath, ref fileErr))
+                            err = fileErr;
                     }
 
                     if (!string.IsNullOrEmpty(err))
@@ -325,6 +326,8 @@ namespace ExplorerDx.Droid.Services
                             // downPath is replaced with the saved file path, or with an empty
                             // string on failure.
                             this.Download(f.Path, ref downPath);
+                            if (string.IsNullOrEmpty(downPath))
+                                throw new Exception("Could not download " + f.Path);
                         }
                     }
 
@@ -383,7 +386,7 @@ namespace ExplorerDx.Droid.Services
                     {
                         sequence = sequence + 1;
                         // Same numbering scheme as Upload: for example, a.pdf becomes a_2.pdf.
-                        tmpPath = dlPath.Replace(extension, "") + "_" + sequence + extension;
+                        tmpPath = dlPath.Substring(0, dlPath.Length - extension.Length) + "_" + sequence + extension;
                     }
                     dlPath = tmpPath;
 
@@ -436,8 +439,7 @@ namespace ExplorerDx.Droid.Services
         /// <returns></returns>
         public bool Exists(string path)
         {
-            // Returns true when authentication fails, so callers that loop while a path exists
-            // would never see it as free.
+            // An authentication failure is logged and thrown to the caller.
             if (!_isLogon)
                 throw new Exception("You are not logged on to the remote host.");
 
@@ -455,7 +457,7 @@ namespace ExplorerDx.Droid.Services
                     Library.Utility.LogUtility.OutPutError(
                         ex.Message + System.Environment.NewLine + ex.StackTrace);
 
-                    return true;
+                    throw;
                 }
                 catch (Exception ex)
                 {
@@ -791,8 +793,8 @@ namespace ExplorerDx.Droid.Services
         {
             DateTime ret = GetCreationTime(path);
 
-            // ToUniversalTime treats the unspecified value as local time.
-            return ret.ToUniversalTime();
+            // The value is already measured from the UTC epoch.
+            return DateTime.SpecifyKind(ret, DateTimeKind.Utc);
         }
 
         /// <summary>
@@ -826,7 +828,7 @@ namespace ExplorerDx.Droid.Services
         {
             DateTime ret = GetLastWriteTime(path);
 
-            return ret.ToUniversalTime();
+            return DateTime.SpecifyKind(ret, DateTimeKind.Utc);
         }
 
         public void SetCreationTime(string path, DateTime dt)
@@ -839,9 +841,8 @@ namespace ExplorerDx.Droid.Services
                 // Generate a smb instance.
                 this.CreateSmbInstance(path);
 
-                // ToBinary encodes the Kind together with the ticks rather than Unix milliseconds,
-                // unlike the getters.
-                _smbFile.SetCreateTime(dt.ToBinary());
+                // Milliseconds since 1970-01-01 UTC, as the getters read them.
+                _smbFile.SetCreateTime(new DateTimeOffset(dt.ToUniversalTime()).ToUnixTimeMilliseconds());
             });
         }
 
@@ -855,7 +856,7 @@ namespace ExplorerDx.Droid.Services
                 // Generate a smb instance.
                 this.CreateSmbInstance(path);
 
-                _smbFile.SetLastModified(dt.ToBinary());
+                _smbFile.SetLastModified(new DateTimeOffset(dt.ToUniversalTime()).ToUnixTimeMilliseconds());
             });
         }
 

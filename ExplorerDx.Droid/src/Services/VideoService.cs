@@ -53,7 +53,8 @@ namespace ExplorerDx.Droid.Services
             // A later call while a view exists restarts it and ignores the new path.
             _view.Start();
 
-            // Handlers are added on every call, so repeated calls stack them up.
+            // Handlers are added on every call, so repeated calls stack them up; only the first
+            // of them to run removes the view.
             _view.Error += async (s, e) =>
             {
                 // Waits 3 seconds before removing the view after an error.
@@ -73,6 +74,8 @@ namespace ExplorerDx.Droid.Services
 
         private void DisposeObject()
         {
+            if (_view == null) return;
+
             (_view.Parent as Android.Views.ViewGroup).RemoveView(_view);
             _view.Dispose();
             _view = null;

@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
 # SMB server for the tests: Debian's Samba (smbd) on 127.0.0.1:445 with its own smb.conf, no
-# systemd, one share on a temporary folder and one user with a password.
+# systemd, one share on a temporary folder and one user with a password, and a second share on
+# the same folder that lets no user in.
 #
-# usage: smbserver.sh DIR SHARE USER PASSWORD
+# usage: smbserver.sh DIR SHARE USER PASSWORD REFUSING_SHARE
 # It makes DIR/share (the share's folder), DIR/smb.conf and its state under DIR, starts smbd and
 # prints its pid once port 445 answers.
 set -euo pipefail
-dir=$1 share=$2 user=$3 password=$4
+dir=$1 share=$2 user=$3 password=$4 refusing=$5
 # A server left from an earlier run of the tests is stopped first.
 pkill -f "smbd -s $dir/smb.conf" 2>/dev/null && sleep 1 || true
 mkdir -p "$dir/share" "$dir/private" "$dir/lock" "$dir/state" "$dir/cache" "$dir/pid" "$dir/log"
@@ -33,6 +34,9 @@ cat > "$dir/smb.conf" <<CONF
     path = $dir/share
     read only = no
     force user = root
+[$refusing]
+    path = $dir/share
+    valid users = nobody
 CONF
 printf '%s\n%s\n' "$password" "$password" | smbpasswd -c "$dir/smb.conf" -s -a "$user" >/dev/null
 # In a session of its own: on stopping, smbd signals its whole process group.
